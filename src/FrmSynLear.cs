@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using System.Data.OleDb;
+using System.Runtime.InteropServices;
+
+namespace ValviLor
+{
+    public partial class FrmSynLear : System.Windows.Forms.Form
+    {
+        private XDocument chapterChooseFile;
+
+        private XElement chapterChooseQueRoot;
+
+        private System.Windows.Forms.TreeView TreeVieChap;
+
+        private System.Windows.Forms.Timer TimerXL;
+
+        [DllImport("user32.dll")]
+        public static extern bool RegisterHotKey(IntPtr hWnd, int id, uint control, Keys vk);
+
+        private void FrmSynLear_Load(object sender, EventArgs e)
+        {
+            string path = PublicCls.SubjCode;
+            string xLpath = PublicCls.XLPath;
+            bool num3 = path == "104";
+            if (num3)
+            {
+                chapterChooseFile = XDocument.Load("./" + xLpath + "/chapter/1010100101/Choose.xml");
+            }
+            else
+            {
+                chapterChooseFile = XDocument.Load("./" + xLpath + "/chapter/101030101/Choose.xml");
+            }
+            chapterChooseQueRoot = chapterChooseFile.Root;
+            // With no modifier, these keys go to this window while registered, even when another
+            // application has focus.
+            RegisterHotKey(Handle, 101, 0u, Keys.NumPad1);
+            RegisterHotKey(Handle, 102, 0u, Keys.NumPad2);
+            RegisterHotKey(Handle, 103, 0u, Keys.NumPad3);
+            RegisterHotKey(Handle, 104, 0u, Keys.NumPad4);
+            RegisterHotKey(Handle, 105, 0u, Keys.NumPad5);
+            RegisterHotKey(Handle, 106, 0u, Keys.NumPad6);
+            RegisterHotKey(Handle, 107, 0u, Keys.NumPad7);
+            RegisterHotKey(Handle, 108, 0u, Keys.NumPad8);
+            RegisterHotKey(Handle, 109, 0u, Keys.NumPad9);
+            RegisterHotKey(Handle, 110, 0u, Keys.Subtract);
+            RegisterHotKey(Handle, 111, 0u, Keys.Add);
+            RegisterHotKey(Handle, 112, 0u, Keys.Return);
+            int num2 = 0;
+            uint num = 0u;
+            XDocument chapterChooseRoot = XDocument.Load("./" + PublicCls.LearPath + "/chapter/Choose.xml");
+            XElement xElement = chapterChooseRoot.Root;
+            // The arrays are sized from this count and filled in document order.
+            num = (uint)Enumerable.Count<XElement>(xElement.Elements());
+            PublicCls.ChapTab_CopyID = new string[num];
+            PublicCls.ChapTab_Name = new string[num];
+            IEnumerable<XElement> source2 = xElement.Elements();
+            foreach (XElement item in source2)
+            {
+                // A chapter element without a CopyID or name child throws here.
+                PublicCls.ChapTab_CopyID[num2] = item.Element("CopyID").Value;
+                PublicCls.ChapTab_Name[num2] = item.Element("name").Value;
+                num2++;
+            }
+            // The index is reused for the section arrays.
+            num2 = 0;
+            XDocument xDocument = XDocument.Load("./LearSyn/Thesaurus.xml");
+            XElement firstNode = xDocument.Root;
+            num = (uint)Enumerable.Count<XElement>(firstNode.Elements());
+            PublicCls.ChapTab_SecNum = new string[num];
+            PublicCls.ChapTab_SecName = new string[num];
+            foreach (XElement item2 in firstNode.Elements())
+            {
+                PublicCls.ChapTab_SecNum[num2] = item2.Element("CopyID").Value + item2.Element("SecNum").Value;
+                PublicCls.ChapTab_SecName[num2] = item2.Element("SecName").Value;
+                num2++;
+            }
+            TreeVieChap.Nodes.Clear();
+            for (int i = 0; i < PublicCls.ChapTab_CopyID.Length; i++)
+            {
+                TreeVieChap.Nodes.Add(PublicCls.ChapTab_Name[i].ToString());
+                for (int num4 = 0; num4 < PublicCls.ChapTab_SecNum.Length; num4++)
+                {
+                    // SecNum keys are CopyID followed by SecNum, so "03" + "12" gives "0312" and
+                    // matches chapter "03". Only the first two characters are compared, so a
+                    // chapter CopyID of any other length gets no sections, and a key shorter than
+                    // two characters throws.
+                    if (PublicCls.ChapTab_SecNum[num4].ToString().Substring(0, 2) == PublicCls.ChapTab_CopyID[i].ToString())
+                    {
+                        // Nodes[i] is chapter i only because the tree was cleared and chapters are
+                        // added in array order.
+                        TreeVieChap.Nodes[i].Nodes.Add(PublicCls.ChapTab_SecName[num4].ToString());
+                    }
+                }
+            }
+            TimerXL.Enabled = true;
+            // This throws when the chapter file has no entries, since Nodes[0] must exist.
+            TreeNodeMouseClickEventArgs e2 = new TreeNodeMouseClickEventArgs(TreeVieChap.Nodes[0], MouseButtons.Left, 1, 13, 4);
+            TreeVieChap_NodeMouseClick(this, e2);
+            TreeVieChap.Nodes[0].Checked = true;
+            PublicCls.Bool_Load = true;
+        }
+    }
+}
