@@ -8,7 +8,7 @@ using System.Runtime.CompilerServices;
 
 namespace ValviLor
 {
-    class AccessModuleClass
+    partial class AccessModuleClass
     {
         /// <summary>
         /// Returns true as soon as any non-empty term from Para1 to Para6 is found, otherwise

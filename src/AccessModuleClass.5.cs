@@ -56,14 +56,14 @@ namespace ValviLor
                             {
                                 if (IndexOfText(answer, StringTable.Get(124)) < 0)
                                 {
-                                    if (TextEquals(StripMarks(lines[row]).ToString(), StripAnswerMarks(answer).ToString()))
+                                    if (TextEquals(StripLineMarks(lines[row]).ToString(), StripAnswerMarks(answer).ToString()))
                                     {
                                         correctCount++;
                                     }
                                 }
                                 else
                                 {
-                                    if (TextEquals(StripMarks(lines[row]).ToString(), StripAnswerMarks(FirstAlternative(answer)).ToString()))
+                                    if (TextEquals(StripLineMarks(lines[row]).ToString(), StripAnswerMarks(FirstAlternative(answer)).ToString()))
                                     {
                                         correctCount++;
                                     }
@@ -82,7 +82,7 @@ namespace ValviLor
 
                         // With one row, only the first line is compared; on a mismatch the next
                         // accepted answer is tried.
-                        if (TextEquals(StripMarks(lines[0]).ToString(), StripMarks(answer).ToString()))
+                        if (TextEquals(StripLineMarks(lines[0]).ToString(), StripLineMarks(answer).ToString()))
                         {
                             PublicCls.PubCXSJScore = Score;
                             return true;
@@ -110,7 +110,7 @@ namespace ValviLor
 
                     // A match anywhere in the joined text passes, so extra words around the answer
                     // still get full marks.
-                    if (TextContains(text, StripMarks(answer).ToString()))
+                    if (TextContains(text, StripLineMarks(answer).ToString()))
                     {
                         PublicCls.PubCXSJScore = Score;
                         return true;
@@ -121,7 +121,7 @@ namespace ValviLor
             return false;
         }
 
-        private static object StripMarks(object value)
+        private static object StripLineMarks(object value)
         {
             return ReplaceText(ReplaceText(ReplaceText(ReplaceText(ReplaceText(ReplaceText(value, StringTable.Get(98), ""), StringTable.Get(104), ""), StringTable.Get(112), ""), StringTable.Get(118), ""), StringTable.Get(124), ""), StringTable.Get(130), "");
         }
@@ -133,7 +133,7 @@ namespace ValviLor
 
         private static object CleanLine(string line)
         {
-            return TrimText(StripMarks(ToText(line)));
+            return TrimText(StripLineMarks(ToText(line)));
         }
 
         private static object FirstAlternative(object value)
@@ -162,7 +162,7 @@ namespace ValviLor
 
         private static bool IsFlagged(string text, object marker)
         {
-            object flag = TrimText(StripMarks(marker));
+            object flag = TrimText(StripLineMarks(marker));
             // Finds the flag followed by a separator and compares the two characters after the
             // flag with a fixed marker.
             return TextEquals(SubText(text, IndexOfText(text, ConcatText(flag, StringTable.Get(136))) + TextLength(flag), 2), StringTable.Get(142));

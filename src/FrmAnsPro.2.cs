@@ -99,7 +99,7 @@ namespace ValviLor
         }
 
 
-        internal static void SetText(object e, object i) => ((Control)e).Text = (string)i;
+        internal static void SetControlText(object e, object i) => ((Control)e).Text = (string)i;
 
 
         internal static object Concat2(object e, object i)
@@ -108,13 +108,13 @@ namespace ValviLor
         }
 
 
-        internal static object Concat3(object e, object i, object m)
+        internal static object ConcatPath(object e, object i, object m)
         {
             return string.Concat((string)e, (string)i, (string)m);
         }
 
 
-        internal static bool StringEquals(object e, object i)
+        internal static bool TextEquals(object e, object i)
         {
             return (string)e == (string)i;
         }
@@ -137,7 +137,7 @@ namespace ValviLor
         internal static DateTime GetLastWriteTime(object e) => ((FileSystemInfo)e).LastWriteTime;
 
 
-        internal static TimeSpan Subtract(DateTime e, DateTime i)
+        internal static TimeSpan SubtractTimes(DateTime e, DateTime i)
         {
             // Negative when e is earlier; 10:30 minus 10:00 gives 00:30:00.
             return e - i;

@@ -181,7 +181,7 @@ namespace ValviLor
             try
             {
                 string mac_address_file_name = (string)FunctionCollection.getMACAddress();
-                string baseUrl = "";
+                string baseUrl = System.Configuration.ConfigurationManager.AppSettings["ServerUrl"];
                 RestClient client = new RestClient(baseUrl);
                 //验证序列号是否有效
                 string str1 = (string)client.Get("sh/TJBActivateCodeQR.aspx?action=chk_code&code=" + mac_address_file_name);

@@ -172,7 +172,7 @@ namespace ValviLor
                     m = m + 1;
                 }
 
-                FunSectiChooice();
+                FunCopyChooice();
             }
         }
     }

@@ -4,12 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 namespace ValviLor {
-	public class FrmSynLear : Form {
+	public partial class FrmSynLear : Form {
 		public Label[] LabelTopic;
 		int DQT_int;
 
 		int ZTS_int;
-		System.Xml.Linq.XElement chapterChooseQueRoot;
 		private Button button6;
 		private RichTextBox QuestionBox;
 		private RichTextBox RichAnalysis;

@@ -182,7 +182,7 @@ namespace ValviLor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static bool CheckActivated(object e)
 		{
-			return isActived((string)e);
+			return FrmLoding.isActived((string)e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -102,7 +102,7 @@ namespace ValviLor
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static RuntimeTypeHandle ResolveTypeHandle(int token)
         {
-            return TypeHandleResolver.Resolve(token);
+            return edchuNQcjgWHR5B5RQ.eIM7scwmBYAbNF4rtC.gcH9Ot7oBTPD3(token);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

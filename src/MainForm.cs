@@ -15,14 +15,14 @@ namespace ValviLor
         /// <param name="e"></param>
         private void Form1_Load(object sender, EventArgs e)
         {
-            macAdd = PublicCls.GetMacAddress();
+            macAdd = (string)GetMacAddress();
 
             try
             {
                 PublicCls.dwkybool = false;
                 PublicCls.client = new RestClient(codeContent);
 
-                PublicCls.result1 = PublicCls.client.Execute("user/check_user_by_deviceId?deviceId=" + macAdd + "&combPacket=false");
+                PublicCls.result1 = PublicCls.client.Get("user/check_user_by_deviceId?deviceId=" + macAdd + "&combPacket=false");
 
                 string[] result = PublicCls.result1.Split(',');
 
@@ -223,11 +223,11 @@ namespace ValviLor
             OperID = 0;
             PublicCls.UKETemp = false;
             PublicCls.EndInt = 0;
-            changeNIC();
-            CheckWindowsRestore();
+            LoadLevelPar();
+            LoadPenLevelPar();
             if (PublicCls.TempNum != 5 && PublicCls.SubjCode == "08")
             {
-                ActivateActive();
+                LoadZTLevelPar();
             }
             PenMaxNum = PublicCls.TempNumOne;
             OperMaxNum = PublicCls.TempNum;

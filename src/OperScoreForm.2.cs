@@ -154,8 +154,8 @@ namespace ValviLor
 							{
 								pMainForm.DeleteOperSocreMinInfo(deleteScoreInfo);
 							}
-							i = true;
 						}
+						i = true;
 					}
 				}
 
