@@ -25,6 +25,19 @@ namespace ValviLor.Tests
             }
         }
 
+        /// <summary>
+        /// The main window as the program starts it: shown, so Form1_Load has run against the
+        /// stand-in, with the activation dialog it opens closed again.
+        /// </summary>
+        public static MainForm StartMain()
+        {
+            StartServer();
+            MainForm main = new MainForm();
+            main.Show();
+            Application.OpenForms.OfType<FrmLoding>().ToList().ForEach(f => f.Close());
+            return main;
+        }
+
         public static object Call(object target, string method, params object[] args)
         {
             try
