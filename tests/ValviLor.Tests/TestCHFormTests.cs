@@ -12,7 +12,7 @@ namespace ValviLor.Tests
             PublicCls.EndInt = endInt;
             PublicCls.PubOperID = paper;
             PublicCls.TempNumOne = 2;
-            PublicCls.TaoIDInt = 1;
+            PublicCls.TaoIDInt = 0;
             PublicCls.BoolMNLXNCRE = false;
             PublicCls.CHScoreID = Enumerable.Repeat("", 40).ToArray();
             TestCHForm form = new TestCHForm();
