@@ -25,7 +25,7 @@ namespace ValviLor
 
         internal static object CombinePath(object e, object i) => Path.Combine((string)e, (string)i);
 
-        internal static bool PathExists(object e) => File.Exists((string)e);
+        internal static bool PathExists(object e) => FileExists(e);
 
         internal static object StatusOkText() => "已完成";
 
