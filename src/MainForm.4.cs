@@ -533,8 +533,12 @@ namespace ValviLor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object StartProcess(object e)
 		{
-			// With a URL the default browser opens. The result can be null when no new process is
-			// started.
+			// With a URL the default browser opens; on Unix the file or URL goes to xdg-open. The
+			// result can be null when no new process is started.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				return Process.Start("xdg-open", "\"" + (string)e + "\"");
+			}
 			return Process.Start((string)e);
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
@@ -159,35 +160,47 @@ namespace ValviLor.Tests
         }
 
         [Fact]
-        public void HelpAndWebLinksGoToTheShellAndActivationButtonsOpenTheDialog()
+        public void HelpAndWebLinksGoToTheBrowserAndActivationButtonsOpenTheDialog()
         {
-            string marker = Path.GetFullPath("weblinks.log");
+            string marker = Path.GetFullPath("browser.log");
+            string browser = Path.GetFullPath("browser.sh");
             File.Delete(marker);
-            foreach (string script in new[] { "webstation.sh", "buyactivecode.sh", "consultonline.sh" })
-            {
-                File.WriteAllText(script, "#!/bin/sh\necho \"$0\" >> " + marker + "\n");
-                Process.Start("chmod", "+x " + script).WaitForExit();
-            }
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" >> " + marker + "\n");
+            Process.Start("chmod", "+x " + browser).WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", browser);
+            var shipped = ConfigurationManager.OpenExeConfiguration(typeof(MainForm).Assembly.Location).AppSettings.Settings;
+            string helpFile = Path.Combine(Application.StartupPath, shipped["HelpFile"].Value);
             Ui.StartServer();
             PublicCls.ActivateValue = "设备";
             using (MainForm main = new MainForm())
             {
                 Ui.Get<Label>(main, "AcTextBox").Text = "授权码:ABC";
-                List<string> opened = Ui.CloseModals(() =>
+                File.Move(helpFile, helpFile + ".bak");
+                List<string> opened;
+                try
                 {
-                    Ui.Click(main, "PicHelp_Click");
-                    Ui.Click(main, "pictureBox9_Click");
-                });
+                    opened = Ui.CloseModals(() =>
+                    {
+                        Ui.Click(main, "PicHelp_Click");
+                        Ui.Click(main, "pictureBox9_Click");
+                    });
+                }
+                finally
+                {
+                    File.Move(helpFile + ".bak", helpFile);
+                }
                 Assert.Equal(new[] { "帮助文件不存在！", "授权码:ABC\r\n授权份数:" }, opened);
 
+                Ui.Click(main, "PicHelp_Click");
                 Ui.Click(main, "pb_mainWebStation_Click");
                 Ui.Click(main, "pb_buyActiveCode_Click");
                 Ui.Click(main, "pb_consoultOnline_Click");
-                for (int i = 0; i < 50 && (!File.Exists(marker) || File.ReadAllLines(marker).Length < 3); i++)
+                for (int i = 0; i < 100 && (!File.Exists(marker) || File.ReadAllLines(marker).Length < 4); i++)
                 {
                     Thread.Sleep(100);
                 }
-                Assert.Equal(new[] { "buyactivecode.sh", "consultonline.sh", "webstation.sh" }, File.ReadAllLines(marker).Select(Path.GetFileName).OrderBy(l => l).ToArray());
+                string[] expected = { helpFile, shipped["WebStationUrl"].Value, shipped["BuyActiveCodeUrl"].Value, shipped["ConsultOnlineUrl"].Value };
+                Assert.Equal(expected.OrderBy(l => l), File.ReadAllLines(marker).OrderBy(l => l));
 
                 Ui.Click(main, "bt_active_Click");
                 Ui.Click(main, "ActivateQuestion_Click");
