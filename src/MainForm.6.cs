@@ -58,6 +58,8 @@ namespace ValviLor
         public MainForm()
         {
             InitializeComponent();
+            // 按缩放后的窗体大小排布按钮和试卷列表
+            MainForm_SizeChanged(this, EventArgs.Empty);
         }
 
         /// <summary>

@@ -33,6 +33,9 @@ namespace ValviLor.Tests
         {
             using (MainForm main = new MainForm())
             {
+                Rectangle bounds = Ui.Get<ListView>(main, "lv_examChoose").Bounds;
+                Assert.True(main.ClientRectangle.Contains(bounds), bounds + " in " + main.ClientRectangle);
+                Assert.False(bounds.IntersectsWith(Ui.Get<Panel>(main, "panel_weblinks").Bounds));
                 ListView list = ShowList(main, "ButGDCT_Click", false);
                 Assert.Equal(4, list.Items.Count);
                 Assert.Equal(new[] { "1", "真题一", "85", "85", "s23138" }, Row(list, 0));
