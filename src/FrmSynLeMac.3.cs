@@ -12,6 +12,7 @@ namespace ValviLor
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void button20_Click(object sender, EventArgs e)
 		{
+			RegistryKey registryKey = null;
 			// Any exception in this handler ends the click silently, with no message shown.
 			try
 			{
@@ -24,7 +25,7 @@ namespace ValviLor
 					return;
 				}
 				string workDir = Application.StartupPath + StringTable.Get(15204);
-				RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(StringTable.Get(15696));
+				registryKey = Registry.LocalMachine.OpenSubKey(StringTable.Get(15696));
 				// OpenSubKey returns null when the key is absent, so a missing key also ends in
 				// the catch.
 				string[] valueNames = registryKey.GetValueNames();
@@ -80,6 +81,7 @@ namespace ValviLor
 					if (!File.Exists(installDir + StringTable.Get(15988)))
 					{
 						MessageBox.Show(StringTable.Get(16050), StringTable.Get(15954), MessageBoxButtons.OK);
+						return;
 					}
 					Process.Start(workDir + StringTable.Get(2572));
 				}
@@ -160,6 +162,7 @@ namespace ValviLor
 					if (!File.Exists(installDir + StringTable.Get(15988)))
 					{
 						MessageBox.Show(StringTable.Get(16050), StringTable.Get(15954), MessageBoxButtons.OK);
+						return;
 					}
 					Process.Start(workDir + StringTable.Get(2688));
 				}
@@ -174,12 +177,20 @@ namespace ValviLor
 					if (!File.Exists(installDir + StringTable.Get(15988)))
 					{
 						MessageBox.Show(StringTable.Get(16050), StringTable.Get(15954), MessageBoxButtons.OK);
+						return;
 					}
 					Process.Start(workDir + StringTable.Get(2572));
 				}
 			}
 			catch
 			{
+			}
+			finally
+			{
+				if (registryKey != null)
+				{
+					registryKey.Close();
+				}
 			}
 		}
 	}

@@ -65,6 +65,8 @@ namespace ValviLor
             {
                 uint count = Convert.ToUInt32(chapterChooseQueRoot.Elements().Where(t => t.Element("C_Num").Value.ToString().Trim() == PublicCls.Temp_Copy.ToString().Trim()).Count());
 
+                // The tiles of the previous click are disposed, not only removed.
+                panel5.Controls.OfType<Control>().ToList().ForEach(c => c.Dispose());
                 panel5.Controls.Clear();
                 widthCollapse = panel5.Width;
                 heightCollapse = panel5.Height;
@@ -127,6 +129,8 @@ namespace ValviLor
                 uint count = Convert.ToUInt32(chapterChooseQueRoot.Elements().Where(t => t.Element("C_Num").Value.ToString().Trim() == PublicCls.Temp_Copy.ToString().Trim()
                     && t.Element("C_Sma").Value.ToString().Trim() == PublicCls.Temp_Secti.ToString().Trim()).Count());
 
+                // The tiles of the previous click are disposed, not only removed.
+                panel5.Controls.OfType<Control>().ToList().ForEach(c => c.Dispose());
                 panel5.Controls.Clear();
                 widthCollapse = panel5.Width;
                 heightCollapse = panel5.Height;

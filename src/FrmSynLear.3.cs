@@ -19,7 +19,9 @@ namespace ValviLor
         private void FunCopyChooice()
         {
             uint num = 0U;
-            IEnumerable<XElement> source = chapterChooseQueRoot.Elements().Where(x => x.Attribute("type").Value == "choose" && x.Attribute("isok").Value == "0");
+            // Only the chosen chapter, and its section when one is chosen, like the numbered tiles.
+            Func<XElement, bool> chosen = x => x.Element("C_Num").Value.Trim() == PublicCls.Temp_Copy.Trim() && (PublicCls.Temp_Secti == "" || x.Element("C_Sma").Value.Trim() == PublicCls.Temp_Secti.Trim());
+            IEnumerable<XElement> source = chapterChooseQueRoot.Elements().Where(x => x.Attribute("type").Value == "choose" && x.Attribute("isok").Value == "0" && chosen(x));
             num = (uint)source.Count();
             // Arrays are sized to the unanswered choice count, so with zero matches they are empty
             // and the fill loop below never runs.
@@ -32,7 +34,7 @@ namespace ValviLor
             int num4 = 0;
             // Answer and mark arrays are filled in gtype, then chap, then num order; int.Parse
             // throws if any of these attributes is not an integer.
-            IEnumerable<XElement> source2 = chapterChooseQueRoot.Elements().Where(x => x.Attribute("type").Value == "choose" && x.Attribute("isok").Value == "0").OrderBy(x => int.Parse(x.Attribute("gtype").Value)).ThenBy(x => int.Parse(x.Attribute("chap").Value)).ThenBy(x => int.Parse(x.Attribute("num").Value));
+            IEnumerable<XElement> source2 = chapterChooseQueRoot.Elements().Where(x => x.Attribute("type").Value == "choose" && x.Attribute("isok").Value == "0" && chosen(x)).OrderBy(x => int.Parse(x.Attribute("gtype").Value)).ThenBy(x => int.Parse(x.Attribute("chap").Value)).ThenBy(x => int.Parse(x.Attribute("num").Value));
             foreach (XElement xelement5 in source2)
             {
                 // The Temp array and the main array receive the same string for each index.
@@ -44,10 +46,9 @@ namespace ValviLor
             // The button appears only when there are at least two questions.
             button8.Visible = num > 1U;
             QuestionBox.Text = "";
-            IEnumerable<XElement> source3 = chapterChooseQueRoot.Elements().Where(x => x.Attribute("type").Value == "choose" && x.Attribute("isok").Value == "0").OrderBy(x => int.Parse(x.Attribute("chap").Value)).ThenBy(x => int.Parse(x.Attribute("num").Value)).ThenBy(x => int.Parse(x.Attribute("gtype").Value));
-            // Each pass overwrites the boxes, so after the loop they show only the last question
-            // in chap, num, gtype order.
-            foreach (XElement xelement4 in source3)
+            IEnumerable<XElement> source3 = chapterChooseQueRoot.Elements().Where(x => x.Attribute("type").Value == "choose" && x.Attribute("isok").Value == "0" && chosen(x)).OrderBy(x => int.Parse(x.Attribute("chap").Value)).ThenBy(x => int.Parse(x.Attribute("num").Value)).ThenBy(x => int.Parse(x.Attribute("gtype").Value));
+            // The boxes show the first question in chap, num, gtype order.
+            foreach (XElement xelement4 in source3.Take(1))
             {
                 QuestionBox.Text = xelement4.Attribute("question").Value.ToString();
                 QuestionBox.Text = QuestionBox.Text.Replace("[Study", "\n\n\n").Replace("Study]", "").Replace("[Study", "\n\n\n");

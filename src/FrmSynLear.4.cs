@@ -55,8 +55,8 @@ namespace ValviLor {
 			}
 
 			// The label text, not the field, is the source of the position: "第3题 共10题" gives 3
-			// here, and the line below gives 10.
-			DQT_int = Convert.ToInt32(LabelCount.Text.Substring(1, LabelCount.Text.IndexOf("题") - 1));
+			// here, and the line below gives 10. A bare "共10题" has no position yet, so it gives 0.
+			DQT_int = LabelCount.Text.StartsWith("第") ? Convert.ToInt32(LabelCount.Text.Substring(1, LabelCount.Text.IndexOf("题") - 1)) : 0;
 			ZTS_int = Convert.ToInt32(LabelCount.Text.Substring(LabelCount.Text.IndexOf("共") + 1, LabelCount.Text.Length - LabelCount.Text.IndexOf("共") - 2));
 
 			// On the last question nothing is loaded, and only the buttons change.
@@ -75,7 +75,8 @@ namespace ValviLor {
 				IEnumerable<System.Xml.Linq.XElement> some = chapterChooseQueRoot.Elements().Where(p =>
 					 p.Element("mark").Value == "2").OrderBy(p => Convert.ToInt32(p.Element("book_units").Value)).ThenBy(p => Convert.ToInt32(p.Element("book_num").Value)).ThenBy(p => Convert.ToInt32(p.Element("topic").Value));
 
-				foreach (System.Xml.Linq.XElement item in some) {
+				// Only the item at the current position is shown.
+				foreach (System.Xml.Linq.XElement item in some.Skip(DQT_int - 1).Take(1)) {
 
 					QuestionBox.Text = item.Element("peculiarityReserveMemo").Value;
 					// Collapses runs of four line breaks into one.

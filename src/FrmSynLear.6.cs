@@ -89,13 +89,13 @@ namespace ValviLor
             this.RadioButtonC.Size = new Size(24, 24);
             this.RadioButtonD.Location = new Point(250, 18);
             this.RadioButtonD.Size = new Size(24, 24);
-            this.pictureBoxA.Location = new Point(610, 418);
+            this.pictureBoxA.Location = new Point(244, 598);
             this.pictureBoxA.Size = new Size(24, 24);
-            this.pictureBoxB.Location = new Point(640, 418);
+            this.pictureBoxB.Location = new Point(274, 598);
             this.pictureBoxB.Size = new Size(24, 24);
-            this.pictureBoxC.Location = new Point(670, 418);
+            this.pictureBoxC.Location = new Point(304, 598);
             this.pictureBoxC.Size = new Size(24, 24);
-            this.pictureBoxD.Location = new Point(700, 418);
+            this.pictureBoxD.Location = new Point(334, 598);
             this.pictureBoxD.Size = new Size(24, 24);
             // 
             // label10, TextBoxAnswer, label11, RichAnalysis
@@ -130,14 +130,14 @@ namespace ValviLor
             // 
             // button6, button8, button9
             // 
-            this.button6.Location = new Point(600, 400);
+            this.button6.Location = new Point(600, 596);
             this.button6.Name = "button6";
             this.button6.Size = new Size(120, 28);
-            this.button9.Location = new Point(744, 400);
+            this.button9.Location = new Point(744, 596);
             this.button9.Name = "button9";
             this.button9.Size = new Size(100, 28);
             this.button9.Text = "上一题";
-            this.button8.Location = new Point(856, 400);
+            this.button8.Location = new Point(856, 596);
             this.button8.Name = "button8";
             this.button8.Size = new Size(100, 28);
             this.button8.Text = "下一题";
@@ -168,6 +168,8 @@ namespace ValviLor
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "同步学习";
             this.Load += new EventHandler(this.FrmSynLear_Load);
+            this.Activated += new EventHandler(this.FrmSynLear_Activated);
+            this.Deactivate += new EventHandler(this.FrmSynLear_Deactivate);
             this.ResumeLayout(false);
         }
     }

@@ -22,6 +22,35 @@ namespace ValviLor
         [DllImport("user32.dll")]
         public static extern bool RegisterHotKey(IntPtr hWnd, int id, uint control, Keys vk);
 
+        [DllImport("user32.dll")]
+        public static extern bool UnregisterHotKey(IntPtr hWnd, int id);
+
+        // With no modifier, these keys go to this window while registered, even when another
+        // application has focus, so they are registered only while this window is active.
+        private void FrmSynLear_Activated(object sender, EventArgs e)
+        {
+            RegisterHotKey(Handle, 101, 0u, Keys.NumPad1);
+            RegisterHotKey(Handle, 102, 0u, Keys.NumPad2);
+            RegisterHotKey(Handle, 103, 0u, Keys.NumPad3);
+            RegisterHotKey(Handle, 104, 0u, Keys.NumPad4);
+            RegisterHotKey(Handle, 105, 0u, Keys.NumPad5);
+            RegisterHotKey(Handle, 106, 0u, Keys.NumPad6);
+            RegisterHotKey(Handle, 107, 0u, Keys.NumPad7);
+            RegisterHotKey(Handle, 108, 0u, Keys.NumPad8);
+            RegisterHotKey(Handle, 109, 0u, Keys.NumPad9);
+            RegisterHotKey(Handle, 110, 0u, Keys.Subtract);
+            RegisterHotKey(Handle, 111, 0u, Keys.Add);
+            RegisterHotKey(Handle, 112, 0u, Keys.Return);
+        }
+
+        private void FrmSynLear_Deactivate(object sender, EventArgs e)
+        {
+            for (int id = 101; id <= 112; id++)
+            {
+                UnregisterHotKey(Handle, id);
+            }
+        }
+
         private void FrmSynLear_Load(object sender, EventArgs e)
         {
             string path = PublicCls.SubjCode;
@@ -36,20 +65,6 @@ namespace ValviLor
                 chapterChooseFile = XDocument.Load("./" + xLpath + "/chapter/101030101/Choose.xml");
             }
             chapterChooseQueRoot = chapterChooseFile.Root;
-            // With no modifier, these keys go to this window while registered, even when another
-            // application has focus.
-            RegisterHotKey(Handle, 101, 0u, Keys.NumPad1);
-            RegisterHotKey(Handle, 102, 0u, Keys.NumPad2);
-            RegisterHotKey(Handle, 103, 0u, Keys.NumPad3);
-            RegisterHotKey(Handle, 104, 0u, Keys.NumPad4);
-            RegisterHotKey(Handle, 105, 0u, Keys.NumPad5);
-            RegisterHotKey(Handle, 106, 0u, Keys.NumPad6);
-            RegisterHotKey(Handle, 107, 0u, Keys.NumPad7);
-            RegisterHotKey(Handle, 108, 0u, Keys.NumPad8);
-            RegisterHotKey(Handle, 109, 0u, Keys.NumPad9);
-            RegisterHotKey(Handle, 110, 0u, Keys.Subtract);
-            RegisterHotKey(Handle, 111, 0u, Keys.Add);
-            RegisterHotKey(Handle, 112, 0u, Keys.Return);
             int num2 = 0;
             uint num = 0u;
             XDocument chapterChooseRoot = XDocument.Load("./" + PublicCls.LearPath + "/chapter/Choose.xml");

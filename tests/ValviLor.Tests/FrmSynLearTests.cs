@@ -37,10 +37,12 @@ namespace ValviLor.Tests
                 Assert.Equal(new[] { "1", "2", "3" }, Tiles(form));
                 // 课文 2-9, 课文 2-10, 课后练习 1-1: text before exercises, course numerically
                 Assert.Equal(new[] { "11", "12", "13" }, PublicCls.ChapSectID_Publ);
+                // the second chapter's question is not counted, and the first question is shown
                 Assert.Equal("共3题", Ui.Get<Label>(form, "LabelCount").Text);
-                Assert.StartsWith("3. 保存文件的快捷键是？", Ui.Get<RichTextBox>(form, "QuestionBox").Text);
-                Assert.Equal("参考答案：A", Ui.Get<TextBox>(form, "TextBoxAnswer").Text);
-                Assert.Equal("Ctrl+S 保存当前文件。", Ui.Get<RichTextBox>(form, "RichAnalysis").Text);
+                Assert.Equal(3, PublicCls.Answers_Stud.Length);
+                Assert.StartsWith("1. 下列哪一项是输入设备？", Ui.Get<RichTextBox>(form, "QuestionBox").Text);
+                Assert.Equal("参考答案：B", Ui.Get<TextBox>(form, "TextBoxAnswer").Text);
+                Assert.Equal("键盘用来输入字符，是输入设备。", Ui.Get<RichTextBox>(form, "RichAnalysis").Text);
                 Assert.Equal("查看同义词→", Ui.Get<Button>(form, "button6").Text);
             }
         }
@@ -58,26 +60,29 @@ namespace ValviLor.Tests
         }
 
         [Fact]
-        public void NextMovesToFollowingMarkedItemAndStopsOnTheLast()
+        public void NextStartsFromTheChapterCountAndShowsTheMarkedItemAtEachPosition()
         {
             using (FrmSynLear form = Open())
             {
                 Label counter = Ui.Get<Label>(form, "LabelCount");
                 Button next = Ui.Get<Button>(form, "button8");
-                counter.Text = "第1题 共3题";
+                RichTextBox question = Ui.Get<RichTextBox>(form, "QuestionBox");
 
                 Ui.Click(form, "button8_Click");
+                Assert.Equal("第1题 共3题", counter.Text);
+                Assert.Equal("She (have) a book.", question.Text);
+                Assert.Equal(PublicCls.keepReduceRightPart, Ui.Get<Button>(form, "button6").Text);
 
+                Ui.Click(form, "button8_Click");
                 Assert.Equal("第2题 共3题", counter.Text);
-                Assert.Equal("He (go) to school yesterday.", Ui.Get<RichTextBox>(form, "QuestionBox").Text);
+                Assert.Equal("He (go) to school yesterday.", question.Text);
                 Assert.Equal("把括号里的单词变成正确形式：went", Ui.Get<TextBox>(form, "TextBoxAnswer").Text);
                 Assert.Equal(PublicCls.chapterChangeCcultivateContinueWright, Ui.Get<Button>(form, "button6").Text);
                 Assert.Equal(System.Drawing.Color.Red, form.LabelTopic[1].BackColor);
                 Assert.True(next.Visible);
 
-                counter.Text = "共3题";
                 Ui.Click(form, "button8_Click");
-                Assert.Equal("共3题", counter.Text);
+                Assert.Equal("第3题 共3题", counter.Text);
                 Assert.False(next.Visible);
                 Assert.True(Ui.Get<Button>(form, "button9").Visible);
             }
