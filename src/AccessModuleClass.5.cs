@@ -164,8 +164,9 @@ namespace ValviLor
         {
             object flag = TrimText(StripLineMarks(marker));
             // Finds the flag followed by a separator and compares the two characters after the
-            // flag with a fixed marker.
-            return TextEquals(SubText(text, IndexOfText(text, ConcatText(flag, StringTable.Get(136))) + TextLength(flag), 2), StringTable.Get(142));
+            // flag with a fixed marker; a text without the flag and the separator is not flagged.
+            int at = IndexOfText(text, ConcatText(flag, StringTable.Get(136)));
+            return at >= 0 && TextEquals(SubText(text, at + TextLength(flag), 2), StringTable.Get(142));
         }
     }
 }

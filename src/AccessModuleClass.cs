@@ -50,7 +50,7 @@ namespace ValviLor
                         return true;
                     }
                     // With WhereRows below 2, only the first line is graded.
-                    if (StripMarks(lines[0]) == StripMarks(answer))
+                    if (lines.Length > 0 && StripMarks(lines[0]) == StripMarks(answer))
                     {
                         PublicCls.PubCXSJScore = Score;
                         return true;
@@ -99,8 +99,9 @@ namespace ValviLor
         {
             string key = StripMarks(mark).Trim();
             // Checks the two characters right after the first place the key appears followed by
-            // the marker.
-            return text.Substring(text.IndexOf(key + "??") + key.Length, 2) == "??";
+            // the marker; a text without the key and the marker is not marked.
+            int at = text.IndexOf(key + "??");
+            return at >= 0 && text.Substring(at + key.Length, 2) == "??";
         }
 
         /// <summary>

@@ -91,7 +91,7 @@ namespace ValviLor
 			bool isOperatorKind = TextEquals(PublicCls.SubjCode, ProtectedStrings.Get(32));
 			if (isOperatorKind)
 			{
-				if (!PathExists(CombinePath(StrPath, ProtectedStrings.Get(2572))))
+				if (!PathExists(ConcatPath(StrPath, PublicCls.PubOperID.ToString(), ProtectedStrings.Get(2572))))
 				{
 					return;
 				}
@@ -277,7 +277,7 @@ namespace ValviLor
 			{
 				return;
 			}
-			if (!PathExists(CombinePath(StrPath, ProtectedStrings.Get(2572))))
+			if (!PathExists(ConcatPath(StrPath, PublicCls.PubOperID.ToString(), ProtectedStrings.Get(2572))))
 			{
 				return;
 			}

@@ -21,6 +21,23 @@ namespace ValviLor
 			ScoreTemp = 0;
 			filter.index = index;
 			string columnsName = "0";
+			// Maps the category to its result-list key: 0→"1", 1→"2", 2→"3", 3→"0". Any other
+			// index keeps "0".
+			switch (filter.index)
+			{
+				case 0:
+					columnsName = "1";
+					break;
+				case 1:
+					columnsName = "2";
+					break;
+				case 2:
+					columnsName = "3";
+					break;
+				case 3:
+					columnsName = "0";
+					break;
+			}
 			if (PublicCls.Bool_XZZT)
 			{
 				if (PublicCls.UKETemp)
@@ -32,35 +49,20 @@ namespace ValviLor
 				}
 				else
 				{
-                    ResultlistView.Items[1].SubItems[2].Text = ((total_score * 0.6)).ToString();
+                    ResultlistView.Items[CItem(columnsName)].SubItems[2].Text = ((total_score * 0.6)).ToString();
                     labScore.Text = ((total_score * 0.6)).ToString(); ;
 				}
 				
 			}
 			else
 			{ 
-				// Maps the category to its result-list key: 0→"1", 1→"2", 2→"3", 3→"0". Any other
-				// index keeps "0".
-				switch (filter.index)
-				{
-					case 0:
-						columnsName = "1";
-						break;
-					case 1:
-						columnsName = "2";
-						break;
-					case 2:
-						columnsName = "3";
-						break;
-					case 3:
-						columnsName = "0";
-						break;
-				}
                 ResultlistView.Items[CItem(columnsName)].SubItems[2].Text = ((total_score * 0.6)).ToString();
                 labScore.Text = ((total_score * 0.6)).ToString(); ;
             }
 
 			IEnumerable<XElement> source = Enumerable.Where(scorePointFileRoot.Elements(), new Func<XElement, bool>(filter.IsMatch));
+			// The label as this category starts, so each point is added to it once.
+			string labStart = labScore.Text;
 			
 			foreach (XElement xelement in source)
 			{
@@ -161,7 +163,7 @@ namespace ValviLor
 
 				if (PublicCls.UKETemp)
                 {
-                    labScore.Text = (labScore.Text.ToInt() + (total_score * 0.6)).ToString();
+                    labScore.Text = (labStart.ToInt() + (total_score * 0.6)).ToString();
                     ResultlistView.Items[CItem(columnsName)].SubItems[2].Text = ((total_score * 0.6)).ToString();
                 }
                 else

@@ -167,8 +167,7 @@ namespace ValviLor
 
                 RichTextD.Text = (string)element.Attribute(AttrNames.OptionD);
                 RichTextD.Text = RichTextD.Text.Replace("<BR>", "\r\n").Replace("<i>", "").Replace("<BR>", "\r\n");
-                // Placement comes before sizing here, so the test uses D's height as it was reset
-                // at the top of the loop, not its new line count.
+                RichTextD.Size = new System.Drawing.Size(720, 20 * RichTextD.Lines.Length);
                 if (RichTextC.Top + RichTextC.Height + RichTextD.Height + 2 > Scorepanel.VerticalScroll.Maximum && Scorepanel.VerticalScroll.Maximum > 100)
                 {
                     RichTextD.Location = new Point(21, RichTextC.Top + RichTextC.Height + 2);
@@ -177,7 +176,6 @@ namespace ValviLor
                 {
                     RichTextD.Location = new Point(31, RichTextC.Top + RichTextC.Height + 2);
                 }
-                RichTextD.Size = new System.Drawing.Size(720, 20 * RichTextD.Lines.Length);
                 RichTextD.BorderStyle = System.Windows.Forms.BorderStyle.None;
                 RichTextD.Cursor = Cursors.Arrow;
                 if (RichTextD.Top + RichTextD.Height + 2 > Scorepanel.VerticalScroll.Maximum && Scorepanel.VerticalScroll.Maximum > 100)

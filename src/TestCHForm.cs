@@ -156,7 +156,7 @@ namespace ValviLor
                 this.RichTextC.Text = xElement.Element("PageC").Value;
                 this.RichTextC.Text = this.RichTextC.Text.Replace("[text1]", "[text2]").Replace("[text3]", "").Replace("[text1]", "[text2]");
                 // RichTextC still has the 20 px height set at loop start here, because it is only
-                // resized after it is placed. RichTextD below follows the same order.
+                // resized after it is placed.
                 bool flag5 = this.RichTextB.Location.Y + this.RichTextB.Size.Height + this.RichTextC.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
                 if (flag5)
                 {
@@ -186,6 +186,7 @@ namespace ValviLor
 
                 this.RichTextD.Text = xElement.Element("PageD").Value;
                 this.RichTextD.Text = this.RichTextD.Text.Replace("[text1]", "[text2]").Replace("[text3]", "").Replace("[text1]", "[text2]");
+                this.RichTextD.Size = new System.Drawing.Size(720, 20 * this.RichTextD.Lines.Length);
                 bool flag7 = this.RichTextC.Location.Y + this.RichTextC.Size.Height + this.RichTextD.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
                 if (flag7)
                 {
@@ -195,7 +196,6 @@ namespace ValviLor
                 {
                     this.RichTextD.Location = new System.Drawing.Point(31, this.RichTextC.Location.Y + this.RichTextC.Size.Height + 2);
                 }
-                this.RichTextD.Size = new System.Drawing.Size(720, 20 * this.RichTextD.Lines.Length);
                 this.RichTextD.BorderStyle = BorderStyle.None;
                 this.RichTextD.Cursor = Cursors.Default;
                 bool flag8 = this.RichTextD.Location.Y + this.RichTextD.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
@@ -213,9 +213,10 @@ namespace ValviLor
                 this.RadioButtonD.BackColor = SystemColors.Window;
                 this.RadioButtonD.ForeColor = SystemColors.WindowText;
 
-                // The prefix holds the correct choice from ChooseTypeNum. It is shown alone when
+                // The correct choice from ChooseTypeNum, in the same form as in paper mode, so the
+                // option clicks read it as the character before the last. It is shown alone when
                 // no answer is recorded.
-                this.StrAtrTemp = string.Concat("你選", xElement.Element("ChooseTypeNum").Value, ",正確答案:");
+                this.StrAtrTemp = string.Concat(AttrNames.CHVsTemplateID, xElement.Element("ChooseTypeNum").Value, AttrNames.CHNameID);
                 // CHScoreID must be an object[], or the cast throws InvalidCastException. An empty
                 // entry at ChooseTempID means the learner has not answered.
                 if (object.Equals(((object[])PublicCls.CHScoreID)[ChooseTempID], ""))

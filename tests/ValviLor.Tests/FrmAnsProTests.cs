@@ -22,7 +22,7 @@ namespace ValviLor.Tests
                 File.WriteAllText(path, "");
                 File.SetLastWriteTime(path, DateTime.Now.AddSeconds(file.Value));
             }
-            PublicCls.SubjCode = StringTable.Get(subject == "first" ? 8 : 16);
+            PublicCls.SubjCode = StringTable.Get(subject == "first" ? 8 : subject == "pair" ? 16 : 32);
             using (FrmAnsPro form = new FrmAnsPro())
             {
                 form.Show();
@@ -54,6 +54,25 @@ namespace ValviLor.Tests
             bool[] flags;
             Assert.Equal(new[] { "已完成", "未完成", "未完成" }, Status("pair", new Dictionary<int, double> { { 2608, 90 } }, out flags));
             Assert.True(flags[2]);
+        }
+
+        [Fact]
+        public void OperatorKindReadsTheFileOfTheCurrentPaper()
+        {
+            bool[] flags;
+            PublicCls.PubOperID = 7;
+            string paperFile = PublicCls.AnswerPath + "7" + StringTable.Get(2572);
+            File.WriteAllText(paperFile, "");
+            File.SetLastWriteTime(paperFile, DateTime.Now.AddSeconds(90));
+            try
+            {
+                Assert.Equal(new[] { "已完成", "", "" }, Status("operator", new Dictionary<int, double>(), out flags));
+                Assert.True(flags[0]);
+            }
+            finally
+            {
+                File.Delete(paperFile);
+            }
         }
 
         [Fact]

@@ -53,7 +53,8 @@ namespace ValviLor.Tests
         [Fact]
         public void CC_PFReferenceModeGivesRoundedPartialCredit()
         {
-            string reference = Reference("??", "??", "check.txt", "reference");
+            // a reference without the marked key is not marked, however short
+            string reference = Reference("??", "??", "check.txt", "x");
             try
             {
                 Assert.True(AccessModuleClass.CC_PF(Answer("a", "?b", "x"), 3, "a??b??c", "", "", "", "check.txt", "m", 5, "", ""));
@@ -89,7 +90,7 @@ namespace ValviLor.Tests
             Assert.Equal(9, PublicCls.PubCXSJScore);
             Assert.False(AccessModuleClass.SJ_PF(file, 0, "bcde", "", "", "", "", "", 9, "", ""));
 
-            string reference = Reference(StringTable.Get(72), StringTable.Get(92), "ref.txt", "reference");
+            string reference = Reference(StringTable.Get(72), StringTable.Get(92), "ref.txt", "x");
             try
             {
                 Assert.True(AccessModuleClass.SJ_PF(Answer("a", "b", "c", "d"), 4, "a", "", "", "", "ref.txt", "m", 20, "", ""));

@@ -44,7 +44,7 @@ namespace ValviLor.Tests
         }
 
         [Fact]
-        public void SingleTopicModeHasOneRowAndAddsUpTheLabel()
+        public void SingleTopicAndZTModesCountEachPointOnceInItsCategoryRow()
         {
             using (MainForm main = Ui.StartMain())
             {
@@ -58,12 +58,22 @@ namespace ValviLor.Tests
                         form.Show();
                         Assert.Equal(new[] { new[] { "0", "1", "6", "不带方向寻的器搜索" } }, Rows(form));
                         Assert.False(Ui.Get<PictureBox>(form, "Topoic1picture").Visible);
-                        Assert.Equal("18", Ui.Get<Label>(form, "labScore").Text);
+                        // the last category: one point of 10 and two lost ones
+                        Assert.Equal("6", Ui.Get<Label>(form, "labScore").Text);
+                    }
+
+                    PublicCls.UKETemp = false;
+                    PublicCls.Bool_XZZT = true;
+                    using (OperScoreForm form = new OperScoreForm(main))
+                    {
+                        form.Show();
+                        Assert.Equal(new[] { "6", "6", "0", "12" }, Rows(form).Select(r => r[2]));
                     }
                 }
                 finally
                 {
                     PublicCls.UKETemp = false;
+                    PublicCls.Bool_XZZT = false;
                 }
             }
         }

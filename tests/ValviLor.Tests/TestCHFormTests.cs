@@ -55,7 +55,7 @@ namespace ValviLor.Tests
 
                 Ui.Click(form, "RichTextC_Click");
                 Assert.Equal("C", PublicCls.CHScoreID[0]);
-                Assert.Equal("你選C,正確答案:转出去", Text(form, "Label5"));
+                Assert.Equal("转为黄色", Text(form, "Label5"));
             }
         }
 
