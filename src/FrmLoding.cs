@@ -59,8 +59,8 @@ namespace ValviLor
         /// <param name="e">系统事件</param>
         private void FrmLoding_Load(object sender, EventArgs e)
         {
-            double heightScale = Convert.ToDouble(this.Height) / 353d;
-            double widthScale = Convert.ToDouble(this.Width) / 371d;
+            double heightScale = Convert.ToDouble(this.Height) / 371d;
+            double widthScale = Convert.ToDouble(this.Width) / 353d;
             int width = (int)(widthScale * 160d);
             int height = (int)(heightScale * 160d);
             ZXing.BarcodeFormat w = ZXing.BarcodeFormat.QR_CODE;
@@ -316,6 +316,8 @@ namespace ValviLor
         protected override void OnResize(EventArgs e)
         {
             this.Region = null;
+            SetWindowRegion();
+            base.OnResize(e);
         }
 
         protected override void Dispose(bool disposing)

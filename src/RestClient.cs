@@ -88,12 +88,20 @@ namespace ValviLor
             os.Close();
 
             HttpWebResponse httpResponse = null;
+            // Only an HTTP error status comes with a response; a failure without one (no
+            // connection, a timeout) reaches the caller as the WebException itself.
             try { httpResponse = (HttpWebResponse)request.GetResponse(); }
-            catch (WebException e) { httpResponse = (HttpWebResponse)e.Response; }
+            catch (WebException e) when (e.Response != null) { httpResponse = (HttpWebResponse)e.Response; }
             StreamReader sr2 = new StreamReader(httpResponse.GetResponseStream(), Encoding.UTF8);
-            result = sr2.ReadToEnd();
-            sr2.Close();
-            httpResponse.Close();
+            try
+            {
+                result = sr2.ReadToEnd();
+            }
+            finally
+            {
+                sr2.Close();
+                httpResponse.Close();
+            }
             request = null;
 
             return result;
@@ -167,7 +175,7 @@ namespace ValviLor
             os.Close();
             HttpWebResponse httpResponse = null;
             try { httpResponse = (HttpWebResponse)request.GetResponse(); } 
-            catch (WebException e) { httpResponse = (HttpWebResponse)e.Response;
+            catch (WebException e) when (e.Response != null) { httpResponse = (HttpWebResponse)e.Response;
             }
 
             using (StreamReader sr =

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Xunit;
@@ -132,6 +133,34 @@ namespace ValviLor.Tests
                 Assert.Equal("PUT /api/item 名=2", client.Put("名=2", "item"));
                 Assert.Equal("DELETE /api/missing a=3", client.Delete("a=3", "missing"));
                 Assert.Throws<WebException>(() => client.Put("a=4", "missing"));
+
+                // a server that takes the request and closes without an answer
+                TcpListener silent = new TcpListener(IPAddress.Loopback, 18091);
+                silent.Start();
+                new Thread(() =>
+                {
+                    try
+                    {
+                        while (true)
+                        {
+                            using (TcpClient connection = silent.AcceptTcpClient())
+                            {
+                                StreamReader request = new StreamReader(connection.GetStream());
+                                int length = 0;
+                                for (string line = request.ReadLine(); line != ""; line = request.ReadLine())
+                                {
+                                    length = line.StartsWith("Content-Length:") ? int.Parse(line.Substring(15)) : length;
+                                }
+                                request.ReadBlock(new char[length], 0, length);
+                            }
+                        }
+                    }
+                    catch (SocketException) { }
+                }).Start();
+                RestClient closing = new RestClient("http://127.0.0.1:18091/");
+                Assert.Throws<WebException>(() => closing.Post("a=5", "item"));
+                Assert.Throws<WebException>(() => closing.Delete("a=6", "item"));
+                silent.Stop();
             }
             finally
             {
