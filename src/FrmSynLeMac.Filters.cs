@@ -9,14 +9,12 @@ namespace ValviLor
 		{
 			// DQT_int counts slots from 1, so slot 1 reads index 0. A record missing any of these
 			// elements throws here.
-			bool result = item.Element("DocID").Value == PublicCls.CopyID_Publ && item.Element("ExamSiteID").Value == PublicCls.ExamSite_HandPubl[this.DQT_int - 1] && item.Element("ChapSectID").Value == PublicCls.ChapSectID_HandPubl[this.DQT_int - 1];
-			return result;
+			return item.Element("DocID").Value == PublicCls.CopyID_Publ && item.Element("ExamSiteID").Value == PublicCls.ExamSite_HandPubl[this.DQT_int - 1] && item.Element("ChapSectID").Value == PublicCls.ChapSectID_HandPubl[this.DQT_int - 1];
 		}
 
 		private bool ey(XElement item)
 		{
-			bool result = item.Element("DocID").Value == PublicCls.CopyID_Publ && item.Element("ExamSiteID").Value == PublicCls.ExamSite_HandPubl[this.DQT_int - 1] && item.Element("ChapSectID").Value == PublicCls.ChapSectID_HandPubl[this.DQT_int - 1];
-			return result;
+			return item.Element("DocID").Value == PublicCls.CopyID_Publ && item.Element("ExamSiteID").Value == PublicCls.ExamSite_HandPubl[this.DQT_int - 1] && item.Element("ChapSectID").Value == PublicCls.ChapSectID_HandPubl[this.DQT_int - 1];
 		}
 	}
 }

@@ -9,9 +9,9 @@ namespace ValviLor
     {
         private void ScoreTopicList()
         {
-            int e = 0;
-            var doc = (XDocument)pMainForm.OperAccTabNam;
-            var root = (XElement)doc.Root;
+            int row = 0;
+            var doc = pMainForm.OperAccTabNam;
+            var root = doc.Root;
             // Level values 3 and 2 match "3_2". Topics lacking either attribute never match.
             var topics = from topic in root.Elements()
                          where ((string)topic.Attribute("level")) == (PublicCls.DQT_int.ToString() + "_" + PublicCls.DQT_Ssist.ToString()) && ((string)topic.Attribute("icategory")) == "1"
@@ -20,9 +20,9 @@ namespace ValviLor
             foreach (var item in topics)
             {
                 // Assumes listView2 already has a row for each matching topic; if there are fewer
-                // rows, Items[e] throws.
-                listView2.Items[e].SubItems.Add(e.ToString());
-                e++;
+                // rows, Items[row] throws.
+                listView2.Items[row].SubItems.Add(row.ToString());
+                row++;
             }
         }
     }

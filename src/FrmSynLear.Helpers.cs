@@ -58,13 +58,14 @@ namespace ValviLor
         /// is ordinal and case-sensitive, so "01" does not match "1".
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        bool bo(System.Xml.Linq.XElement item)
+        bool IsCurrentQuestion(System.Xml.Linq.XElement item)
         {
             return (item.Element("ID").Value == PublicCls.CopyID_Publ) && (item.Element("Part").Value == PublicCls.SecNum_Publ[DQT_int - 1]) && (item.Element("ChapSectID").Value == PublicCls.ChapSectID_Publ[DQT_int - 1]);
         }
 
         /// <summary>
-        /// Same test as bo: copy ID, part and section must all match the current DQT_int entry.
+        /// Same test as IsCurrentQuestion: copy ID, part and section must all match the current
+        /// DQT_int entry.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool bp(System.Xml.Linq.XElement item)
@@ -73,7 +74,8 @@ namespace ValviLor
         }
 
         /// <summary>
-        /// Same test as bo: copy ID, part and section must all match the current DQT_int entry.
+        /// Same test as IsCurrentQuestion: copy ID, part and section must all match the current
+        /// DQT_int entry.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool bq(System.Xml.Linq.XElement item)
@@ -82,7 +84,8 @@ namespace ValviLor
         }
 
         /// <summary>
-        /// Same test as bo: copy ID, part and section must all match the current DQT_int entry.
+        /// Same test as IsCurrentQuestion: copy ID, part and section must all match the current
+        /// DQT_int entry.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool br(System.Xml.Linq.XElement item)
@@ -91,7 +94,8 @@ namespace ValviLor
         }
 
         /// <summary>
-        /// Same test as bo: copy ID, part and section must all match the current DQT_int entry.
+        /// Same test as IsCurrentQuestion: copy ID, part and section must all match the current
+        /// DQT_int entry.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool bs(System.Xml.Linq.XElement item)
@@ -100,7 +104,8 @@ namespace ValviLor
         }
 
         /// <summary>
-        /// Same test as bo: copy ID, part and section must all match the current DQT_int entry.
+        /// Same test as IsCurrentQuestion: copy ID, part and section must all match the current
+        /// DQT_int entry.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         bool bt(System.Xml.Linq.XElement item)

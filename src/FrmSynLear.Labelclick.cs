@@ -82,7 +82,7 @@ namespace ValviLor {
                     // answer and analysis boxes keep their earlier text in that case.
                     this.QuestionBox.Text = "";
                         var v = from node in chapterChooseQueRoot.Elements()
-                                where bo(node)
+                                where IsCurrentQuestion(node)
                                 orderby (int)node.Element("DT_TEXTBOOK_ID") ascending,
                                         (int)node.Element("PU_GRADE") ascending,
                                         (int)node.Element("PU_UNIT") ascending

@@ -215,7 +215,7 @@ namespace ValviLor
 			this.Penpicture.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
 			this.Penpicture.TabIndex = 2;
 			this.Penpicture.TabStop = false;
-			this.Penpicture.Click += new System.EventHandler(this.pictureBox1_Click);
+			this.Penpicture.Click += new System.EventHandler(this.Penpicture_Click);
 			this.Penpicture.MouseEnter += new System.EventHandler(this.Penpicture_MouseEnter);
 			this.Penpicture.MouseLeave += new System.EventHandler(this.Penpicture_MouseLeave);
 			this.Penpicture.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Penpicture_MouseMove);

@@ -146,7 +146,7 @@ namespace ValviLor
             showExamList();
         }
 
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void Penpicture_Click(object sender, EventArgs e)
         {
             isSimulation = true;
             showExamList();

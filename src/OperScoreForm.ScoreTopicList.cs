@@ -15,7 +15,7 @@ namespace ValviLor
 		{
 		
 			int total_score = 0;
-			bool i = false;
+			bool earlierPointLost = false;
 			
 			OperScoreForm.TopicFilter filter = new OperScoreForm.TopicFilter();
 			ScoreTemp = 0;
@@ -60,88 +60,67 @@ namespace ValviLor
                 labScore.Text = ((total_score * 0.6)).ToString(); ;
             }
 
-			IEnumerable<XElement> source = Enumerable.Where(scorePointFileRoot.Elements(), new Func<XElement, bool>(filter.IsMatch));
+			IEnumerable<XElement> scorePoints = scorePointFileRoot.Elements().Where(filter.IsMatch);
 			// The label as this category starts, so each point is added to it once.
 			string labStart = labScore.Text;
 			
-			foreach (XElement xelement in source)
+			foreach (XElement scorePoint in scorePoints)
 			{
 				// Attribute returns null when an attribute is absent, so every matched element
 				// must carry qcode, model, answer, scoringpoints and correctoption, or .Value
 				// throws.
-				string qcode = Convert.ToString(xelement.Attribute("qcode").Value);
+				string qcode = Convert.ToString(scorePoint.Attribute("qcode").Value);
 				string text = "";
 				string content = "";
-				string model = Convert.ToString(xelement.Attribute("model").Value);
+				string model = Convert.ToString(scorePoint.Attribute("model").Value);
 				string user_answer = "";
-				string stdanswer = Convert.ToString(xelement.Attribute("answer").Value);
-				int scoringpoints = PubCls.StrToInt(Convert.ToString(xelement.Attribute("scoringpoints").Value));
-				string correctoption = Convert.ToString(xelement.Attribute("correctoption").Value);
+				string stdanswer = Convert.ToString(scorePoint.Attribute("answer").Value);
+				int scoringpoints = PubCls.StrToInt(Convert.ToString(scorePoint.Attribute("scoringpoints").Value));
+				string correctoption = Convert.ToString(scorePoint.Attribute("correctoption").Value);
 				// Only the fill category (index 1) reads param1, strips the characters > < = ! @
 				// from it, and passes the rich text box contents to the scorer.
-				bool flag = filter.index == 1;
-				if (flag)
+				if (filter.index == 1)
 				{
-					text = Convert.ToString(xelement.Attribute("param1").Value);
+					text = Convert.ToString(scorePoint.Attribute("param1").Value);
 					text = text.Replace(">", "").Replace("<", "").Replace("=", "").Replace("!", "").Replace("@", "");
 					content = richTextBox1.Text;
 				}
 				// The useranswer attribute is read only when SubjCode is "2", "3" or "5".
 				// Otherwise the scorer gets an empty answer.
-				flag = PublicCls.SubjCode != "2";
-				if (!flag)
+				if (PublicCls.SubjCode == "2")
 				{
-					user_answer = Convert.ToString(xelement.Attribute("useranswer").Value);
+					user_answer = Convert.ToString(scorePoint.Attribute("useranswer").Value);
 				}
-				flag = PublicCls.SubjCode == "3";
-				if (!flag)
+				if (PublicCls.SubjCode == "3" || PublicCls.SubjCode == "5")
 				{
-					flag = PublicCls.SubjCode == "5";
+					user_answer = Convert.ToString(scorePoint.Attribute("useranswer").Value);
 				}
-				if (flag)
-				{
-					user_answer = Convert.ToString(xelement.Attribute("useranswer").Value);
-				}
-				bool flag2 = true;
+				bool missed = true;
 
-				flag = filter.index == 0;
-				if (flag)
+				if (filter.index == 0)
 				{
-					// flag2 is the negation of the scorer's result, so the block below runs when
+					// missed is the negation of the scorer's result, so the block below runs when
 					// the scorer returns false.
-					flag2 = !pMainForm.ScoreCptCode(qcode, scoringpoints, user_answer, stdanswer, ref total_score);
+					missed = !pMainForm.ScoreCptCode(qcode, scoringpoints, user_answer, stdanswer, ref total_score);
 				}
-				else
+				else if (filter.index == 1)
 				{
-					flag = filter.index == 1;
-					if (flag)
-					{
-						flag2 = !pMainForm.ScoreFillResultNew(qcode, text, scoringpoints, user_answer, stdanswer, ref total_score, content);
-					}
-					else
-					{
-						flag = filter.index == 2;
-						if (flag)
-						{
-							flag2 = !pMainForm.ScoreCptCode(qcode, scoringpoints, user_answer, stdanswer, ref total_score);
-						}
-						else
-						{
-							flag = filter.index == 3;
-							if (flag)
-							{
-								flag2 = !pMainForm.ScoreGame(qcode, scoringpoints, user_answer, stdanswer, ref total_score);
-							}
-						}
-					}
+					missed = !pMainForm.ScoreFillResultNew(qcode, text, scoringpoints, user_answer, stdanswer, ref total_score, content);
 				}
-				if (flag2)
+				else if (filter.index == 2)
+				{
+					missed = !pMainForm.ScoreCptCode(qcode, scoringpoints, user_answer, stdanswer, ref total_score);
+				}
+				else if (filter.index == 3)
+				{
+					missed = !pMainForm.ScoreGame(qcode, scoringpoints, user_answer, stdanswer, ref total_score);
+				}
+				if (missed)
 				{
 					content = Convert.ToString(richTextBox1.Text);
 					if (PublicCls.PubCXSJScore < scoringpoints)
 					{
-						flag = PublicCls.Bool_XZZT ? PublicCls.UKETemp : i;
-						if (flag)
+						if (PublicCls.Bool_XZZT ? PublicCls.UKETemp : earlierPointLost)
 						{
 							DeleteScoreInfo deleteScoreInfo = new DeleteScoreInfo();
 							deleteScoreInfo.p_stuNo = PublicCls.StuNO;
@@ -157,7 +136,7 @@ namespace ValviLor
 								pMainForm.DeleteOperSocreMinInfo(deleteScoreInfo);
 							}
 						}
-						i = true;
+						earlierPointLost = true;
 					}
 				}
 

@@ -9,11 +9,8 @@ namespace ValviLor
     {
         void ArrangeTopicList()
         {
-            String str;
-            Boolean UKE = false;
+            String resultTable;
             if (PublicCls.UKETemp)
-                UKE = true;
-            if (UKE)
             {
                 ResultlistView.Items.Add(PublicCls.PubSubID.ToString());
             }
@@ -25,20 +22,19 @@ namespace ValviLor
                 ResultlistView.Items.Add("评论");
             }
             if (!PublicCls.Bool_XZZT)
-                str = pMainForm.OperTableName;
+                resultTable = pMainForm.OperTableName;
             else
-                str = pMainForm.OperTableNameZT;
+                resultTable = pMainForm.OperTableNameZT;
             // Malformed XML here throws, and the form then shows only the first column.
-            XDocument XmlData = XDocument.Parse(str);
-            XElement w = XmlData.Root;
+            XDocument XmlData = XDocument.Parse(resultTable);
             // Every child of the root must carry a BiJiao attribute, or .Value throws while
             // filtering. If nothing matches, the rows keep only their first column.
-            var elements = w.Elements().Where(p => p.Attribute("BiJiao").Value == PublicCls.PubSubID.ToString());
+            var elements = XmlData.Root.Elements().Where(p => p.Attribute("BiJiao").Value == PublicCls.PubSubID.ToString());
             // Each matching element appends more subitems to the same rows, so duplicate matches
             // add extra columns instead of new rows.
             foreach (XElement element in elements)
             {
-                if (UKE)
+                if (PublicCls.UKETemp)
                 {
                     // Single-topic mode has only row 0. Its columns are filled per topic ID, and
                     // the unrelated links are hidden.

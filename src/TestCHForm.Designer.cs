@@ -94,11 +94,11 @@ namespace ValviLor
         /// <summary>
         /// 标记题文件中某套题的第 ChooseTempID 题（子元素）
         /// </summary>
-        private sealed class v
+        private sealed class MarkedQuestionText
         {
             public int TempPubOperID;
 
-            public bool ih(XElement item)
+            public bool IsMatch(XElement item)
             {
                 return (string)item.Element("TaoID") == TempPubOperID.ToString()
                     && (string)item.Element("TiHao") == (ChooseTempID + 1).ToString();

@@ -17,7 +17,7 @@ namespace ValviLor
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void JZTMFunErrQue()
         {
-            TestCHForm.v filter = new TestCHForm.v();
+            TestCHForm.MarkedQuestionText filter = new TestCHForm.MarkedQuestionText();
             filter.TempPubOperID = 0;
             // Maps PubOperID into 1..TempNumOne, with a zero remainder counting as TempNumOne. For
             // example, with TempNumOne 10, an id of 23 gives 3 and an id of 20 gives 10.
@@ -38,7 +38,7 @@ namespace ValviLor
             // Where is deferred, so root is only read when the foreach runs. If several elements
             // match, each pass overwrites the same controls, and the last match is what stays on
             // screen.
-            this.chooseQuesItems = this.root.Elements().Where(filter.ih);
+            this.chooseQuesItems = this.root.Elements().Where(filter.IsMatch);
             foreach (XElement xElement in this.chooseQuesItems)
             {
                 // Sizes are reset on every pass so that heights from an earlier question never

@@ -43,7 +43,7 @@ namespace ValviLor.Tests
                 Assert.Equal("真题四s22912", Row(list, 3)[1]);
                 Assert.Equal(Color.Gray, list.Items[3].ForeColor);
 
-                list = ShowList(main, "pictureBox1_Click", false);
+                list = ShowList(main, "Penpicture_Click", false);
                 Assert.Equal(new[] { "1", "模拟题一", "48", "48", "s23034" }, Row(list, 0));
 
                 Ui.Click(main, "button1_Click");
