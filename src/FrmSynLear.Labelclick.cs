@@ -8,17 +8,18 @@ namespace ValviLor {
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Labelclick(object sender, EventArgs e) {
-            uint num;
+            uint tileNumber;
             Label label = (Label)sender;
             {
-                // Label text must be an unsigned integer of at least 1. A text of 0 makes num - 1u
-                // wrap to uint.MaxValue, and Convert.ToInt32 below throws OverflowException.
-                num = Convert.ToUInt32(label.Text.ToString());
+                // Label text must be an unsigned integer of at least 1. A text of 0 makes
+                // tileNumber - 1u wrap to uint.MaxValue, and Convert.ToInt32 below throws
+                // OverflowException.
+                tileNumber = Convert.ToUInt32(label.Text.ToString());
                 // The clicked tile is highlighted before the early return, so clicking the current
                 // question still leaves its tile blue.
                 label.ForeColor = Color.White;
                 label.BackColor = Color.DodgerBlue;
-                if (num == DQT_int) {
+                if (tileNumber == DQT_int) {
                     return;
                 }
                 TextBoxAnswer.Visible = false;
@@ -47,12 +48,12 @@ namespace ValviLor {
                     }
                 }
 
-                // DQT_int is held at num - 1 here and incremented below, so it ends equal to num
-                // whenever num <= ZTS_int.
-                DQT_int = Convert.ToInt32(num - 1u);
-                // num > DQT_int always holds here, so this only tests for a question before the
+                // DQT_int is held at tileNumber - 1 here and incremented below, so it ends equal to
+                // tileNumber whenever tileNumber <= ZTS_int.
+                DQT_int = Convert.ToInt32(tileNumber - 1u);
+                // tileNumber > DQT_int always holds here, so this only tests for a question before the
                 // last. The checks that follow can override it.
-                if (num > DQT_int && num < ZTS_int) {
+                if (tileNumber > DQT_int && tileNumber < ZTS_int) {
                     this.button8.Enabled = true;
                     this.button9.Enabled = true;
                 }
@@ -66,7 +67,7 @@ namespace ValviLor {
                     this.button9.Enabled = true;
                 }
 
-                // This only matches when num is one past the total. In that case no question is
+                // This only matches when tileNumber is one past the total. In that case no question is
                 // loaded.
                 if (DQT_int == ZTS_int) {
                     this.button8.Enabled = false;
@@ -81,7 +82,7 @@ namespace ValviLor {
                     // This is cleared first so the box stays empty when no node matches. The
                     // answer and analysis boxes keep their earlier text in that case.
                     this.QuestionBox.Text = "";
-                        var v = from node in chapterChooseQueRoot.Elements()
+                        var questions = from node in chapterChooseQueRoot.Elements()
                                 where IsCurrentQuestion(node)
                                 orderby (int)node.Element("DT_TEXTBOOK_ID") ascending,
                                         (int)node.Element("PU_GRADE") ascending,
@@ -89,8 +90,8 @@ namespace ValviLor {
                                 select node;
                     // Every matching node overwrites the fields, so the last match in sort order
                     // wins.
-                    foreach (var xs in v) {
-                        QuestionBox.Text = xs.Element(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12232)).Value;
+                    foreach (var question in questions) {
+                        QuestionBox.Text = question.Element(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12232)).Value;
                         // The first and third Replace use the same pair, so a match formed by the
                         // middle removal is also replaced.
                         QuestionBox.Text = QuestionBox.Text
@@ -98,13 +99,13 @@ namespace ValviLor {
                             .Replace(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12306), "")
                             .Replace(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12262), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12290));
                         TextBoxAnswer.Text = e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12328)
-                            + xs.Element(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12340)).Value;
-                        RichAnalysis.Text = xs.Element(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12370)).Value;
+                            + question.Element(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12340)).Value;
+                        RichAnalysis.Text = question.Element(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12370)).Value;
                         RichAnalysis.Text = RichAnalysis.Text
                             .Replace(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12262), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12290))
                             .Replace(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12306), "")
                             .Replace(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12262), e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12290));
-                        if (xs.Element(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12390)).Value == e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12416)) {
+                        if (question.Element(e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12390)).Value == e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12416)) {
                             button6.Text = e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12428);
                         } else {
                             button6.Text = e5d1OZESgxkHKTAiuF.eqqrt5LE3cVaS2s6Kr.e8Z2cyNK3(12440);
@@ -113,7 +114,7 @@ namespace ValviLor {
 
                     // Answers_Stud is zero-based, while DQT_int is one-based.
                     if (PublicCls.Answers_Stud[DQT_int - 1] != null) {
-                        string strAns = (string)PublicCls.Answers_Stud[DQT_int - 1];
+                        string strAns = PublicCls.Answers_Stud[DQT_int - 1];
 
                         // Each branch resets all four option images in both controls, so an
                         // earlier highlight is cleared. A stored answer that matches none of the

@@ -30,13 +30,13 @@ namespace ValviLor
                 fullPath = fullPath.Substring(0, fullPath.IndexOf("\\"));
             }
 
-            for (int i = 0; i < ((Array)PublicCls.ChapTab_Name).Length; i++)
+            for (int i = 0; i < PublicCls.ChapTab_Name.Length; i++)
             {
                 // Both sides go through RemoveSpace, so the tree text and the table name are
                 // compared in the same form.
-                if (Utils.RemoveSpace(fullPath) == Utils.RemoveSpace(((object[])PublicCls.ChapTab_Name)[i].ToString()))
+                if (Utils.RemoveSpace(fullPath) == Utils.RemoveSpace(PublicCls.ChapTab_Name[i].ToString()))
                 {
-                    PublicCls.Temp_Copy = ((object[])PublicCls.ChapTab_CopyID)[i].ToString();
+                    PublicCls.Temp_Copy = PublicCls.ChapTab_CopyID[i].ToString();
                     break;
                 }
             }
@@ -45,11 +45,11 @@ namespace ValviLor
             // Temp_Secti empty and is handled as its chapter.
             if (isSection && path.IndexOf("\\") <= 0)
             {
-                for (int j = 0; j < ((Array)PublicCls.ChapTab_SecName).Length; j++)
+                for (int j = 0; j < PublicCls.ChapTab_SecName.Length; j++)
                 {
-                    if (Utils.RemoveSpace(path) == Utils.RemoveSpace(((object[])PublicCls.ChapTab_SecName)[j].ToString()))
+                    if (Utils.RemoveSpace(path) == Utils.RemoveSpace(PublicCls.ChapTab_SecName[j].ToString()))
                     {
-                        string secNum = ((object[])PublicCls.ChapTab_SecNum)[j].ToString();
+                        string secNum = PublicCls.ChapTab_SecNum[j].ToString();
                         // The last two characters of the section number are compared with C_Sma,
                         // so "0103" gives "03". A section number shorter than two characters
                         // throws here.
@@ -91,14 +91,14 @@ namespace ValviLor
                 PublicCls.CopyID_Publ = PublicCls.Temp_Copy;
                 // Every list is reallocated to count, so one index refers to the same item in all
                 // of them.
-                PublicCls.SecNum_Publ = new string[(int)count];
-                PublicCls.SecSmaNum_Publ = new string[(int)count];
-                PublicCls.ChapSectID_Publ = new string[(int)count];
-                PublicCls.Temp_SecNum_Publ = new string[(int)count];
-                PublicCls.Temp_SecSmaNum_Publ = new string[(int)count];
-                PublicCls.Temp_ExamSite_Publ = new string[(int)count];
-                PublicCls.Temp_ChapSectID_Publ = new string[(int)count];
-                PublicCls.Video_Publ = new string[(int)count];
+                PublicCls.SecNum_Publ = new string[count];
+                PublicCls.SecSmaNum_Publ = new string[count];
+                PublicCls.ChapSectID_Publ = new string[count];
+                PublicCls.Temp_SecNum_Publ = new string[count];
+                PublicCls.Temp_SecSmaNum_Publ = new string[count];
+                PublicCls.Temp_ExamSite_Publ = new string[count];
+                PublicCls.Temp_ChapSectID_Publ = new string[count];
+                PublicCls.Video_Publ = new string[count];
 
                 int m = 0;
                 // Items are ordered text, then new words, then exercises, then anything else.
@@ -150,14 +150,14 @@ namespace ValviLor
                 }
 
                 PublicCls.CopyID_Publ = PublicCls.Temp_Copy;
-                PublicCls.SecNum_Publ = new string[(int)count];
-                PublicCls.SecSmaNum_Publ = new string[(int)count];
-                PublicCls.ChapSectID_Publ = new string[(int)count];
-                PublicCls.Temp_SecNum_Publ = new string[(int)count];
-                PublicCls.Temp_SecSmaNum_Publ = new string[(int)count];
-                PublicCls.Temp_ExamSite_Publ = new string[(int)count];
-                PublicCls.Temp_ChapSectID_Publ = new string[(int)count];
-                PublicCls.Video_Publ = new string[(int)count];
+                PublicCls.SecNum_Publ = new string[count];
+                PublicCls.SecSmaNum_Publ = new string[count];
+                PublicCls.ChapSectID_Publ = new string[count];
+                PublicCls.Temp_SecNum_Publ = new string[count];
+                PublicCls.Temp_SecSmaNum_Publ = new string[count];
+                PublicCls.Temp_ExamSite_Publ = new string[count];
+                PublicCls.Temp_ChapSectID_Publ = new string[count];
+                PublicCls.Video_Publ = new string[count];
 
                 //选择的目录包括小节时，数量的统计
                 var chapterChooseQue = chapterChooseQueRoot.Elements().Where(t => t.Element("C_Num").Value.ToString().Trim() == PublicCls.Temp_Copy.ToString().Trim()

@@ -46,7 +46,7 @@ namespace ValviLor {
 				LabelTopic[DQT_int - 1].BackColor = System.Drawing.Color.White;
 				// A null entry in Answers_Stud marks the question as unanswered. The restored
 				// marker shows green if answered and black if not.
-				if (((object[])PublicCls.Answers_Stud)[DQT_int - 1] == null) {
+				if (PublicCls.Answers_Stud[DQT_int - 1] == null) {
 					LabelTopic[DQT_int - 1].ForeColor = System.Drawing.Color.Black;
 				}
 				else {
@@ -72,11 +72,11 @@ namespace ValviLor {
 
 				// Only "mark" 2 items are used, sorted numerically by unit, then lesson number,
 				// then topic.
-				IEnumerable<System.Xml.Linq.XElement> some = chapterChooseQueRoot.Elements().Where(p =>
+				IEnumerable<System.Xml.Linq.XElement> markedItems = chapterChooseQueRoot.Elements().Where(p =>
 					 p.Element("mark").Value == "2").OrderBy(p => Convert.ToInt32(p.Element("book_units").Value)).ThenBy(p => Convert.ToInt32(p.Element("book_num").Value)).ThenBy(p => Convert.ToInt32(p.Element("topic").Value));
 
 				// Only the item at the current position is shown.
-				foreach (System.Xml.Linq.XElement item in some.Skip(DQT_int - 1).Take(1)) {
+				foreach (System.Xml.Linq.XElement item in markedItems.Skip(DQT_int - 1).Take(1)) {
 
 					QuestionBox.Text = item.Element("peculiarityReserveMemo").Value;
 					// Collapses runs of four line breaks into one.
@@ -87,8 +87,7 @@ namespace ValviLor {
 					RichAnalysis.Text = item.Element("keyIdeaSentence").Value;
 					RichAnalysis.Text = RichAnalysis.Text.Replace("\r\n\r\n\r\n\r\n", "\r\n").Replace("\n\n\n\n", "").Replace("\r\n\r\n\r\n\r\n", "\r\n");
 
-					bool who = item.Element("peculiarityReserve").Value == "<";
-					if (who) {
+					if (item.Element("peculiarityReserve").Value == "<") {
 						button6.Text = PublicCls.chapterChangeCcultivateContinueWright;
 					}
 					else {
@@ -96,10 +95,9 @@ namespace ValviLor {
 					}
 				}
 
-				bool cc = ((object[])PublicCls.Answers_Stud)[DQT_int - 1] != null;
 
 				// Both image sets are always set together so they stay in step.
-				if (!cc) {
+				if (PublicCls.Answers_Stud[DQT_int - 1] == null) {
 					RadioButtonA.Image = Properties.Resources.RadioA;
 					RadioButtonB.Image = Properties.Resources.RadioB;
 					RadioButtonC.Image = Properties.Resources.RadioC;
@@ -113,7 +111,7 @@ namespace ValviLor {
 				else {
 					// Only "A" to "D" change the images. Any other value leaves the previous
 					// question's images in place.
-					string Answer = (string)((object[])PublicCls.Answers_Stud)[DQT_int - 1];
+					string Answer = PublicCls.Answers_Stud[DQT_int - 1];
 					if (Answer == "A") {
 						RadioButtonA.Image = Properties.Resources.RadioASelected;
 						RadioButtonB.Image = Properties.Resources.RadioB;

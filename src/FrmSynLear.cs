@@ -53,10 +53,8 @@ namespace ValviLor
 
         private void FrmSynLear_Load(object sender, EventArgs e)
         {
-            string path = PublicCls.SubjCode;
             string xLpath = PublicCls.XLPath;
-            bool num3 = path == "104";
-            if (num3)
+            if (PublicCls.SubjCode == "104")
             {
                 chapterChooseFile = XDocument.Load("./" + xLpath + "/chapter/1010100101/Choose.xml");
             }
@@ -65,57 +63,57 @@ namespace ValviLor
                 chapterChooseFile = XDocument.Load("./" + xLpath + "/chapter/101030101/Choose.xml");
             }
             chapterChooseQueRoot = chapterChooseFile.Root;
-            int num2 = 0;
-            uint num = 0u;
-            XDocument chapterChooseRoot = XDocument.Load("./" + PublicCls.LearPath + "/chapter/Choose.xml");
-            XElement xElement = chapterChooseRoot.Root;
+            int index = 0;
+            uint count = 0u;
+            XDocument chapterDocument = XDocument.Load("./" + PublicCls.LearPath + "/chapter/Choose.xml");
+            XElement chapterRoot = chapterDocument.Root;
             // The arrays are sized from this count and filled in document order.
-            num = (uint)Enumerable.Count<XElement>(xElement.Elements());
-            PublicCls.ChapTab_CopyID = new string[num];
-            PublicCls.ChapTab_Name = new string[num];
-            IEnumerable<XElement> source2 = xElement.Elements();
-            foreach (XElement item in source2)
+            count = (uint)chapterRoot.Elements().Count();
+            PublicCls.ChapTab_CopyID = new string[count];
+            PublicCls.ChapTab_Name = new string[count];
+            IEnumerable<XElement> chapters = chapterRoot.Elements();
+            foreach (XElement chapter in chapters)
             {
                 // A chapter element without a CopyID or name child throws here.
-                PublicCls.ChapTab_CopyID[num2] = item.Element("CopyID").Value;
-                PublicCls.ChapTab_Name[num2] = item.Element("name").Value;
-                num2++;
+                PublicCls.ChapTab_CopyID[index] = chapter.Element("CopyID").Value;
+                PublicCls.ChapTab_Name[index] = chapter.Element("name").Value;
+                index++;
             }
             // The index is reused for the section arrays.
-            num2 = 0;
-            XDocument xDocument = XDocument.Load("./LearSyn/Thesaurus.xml");
-            XElement firstNode = xDocument.Root;
-            num = (uint)Enumerable.Count<XElement>(firstNode.Elements());
-            PublicCls.ChapTab_SecNum = new string[num];
-            PublicCls.ChapTab_SecName = new string[num];
-            foreach (XElement item2 in firstNode.Elements())
+            index = 0;
+            XDocument sectionDocument = XDocument.Load("./LearSyn/Thesaurus.xml");
+            XElement sectionRoot = sectionDocument.Root;
+            count = (uint)sectionRoot.Elements().Count();
+            PublicCls.ChapTab_SecNum = new string[count];
+            PublicCls.ChapTab_SecName = new string[count];
+            foreach (XElement section in sectionRoot.Elements())
             {
-                PublicCls.ChapTab_SecNum[num2] = item2.Element("CopyID").Value + item2.Element("SecNum").Value;
-                PublicCls.ChapTab_SecName[num2] = item2.Element("SecName").Value;
-                num2++;
+                PublicCls.ChapTab_SecNum[index] = section.Element("CopyID").Value + section.Element("SecNum").Value;
+                PublicCls.ChapTab_SecName[index] = section.Element("SecName").Value;
+                index++;
             }
             TreeVieChap.Nodes.Clear();
             for (int i = 0; i < PublicCls.ChapTab_CopyID.Length; i++)
             {
                 TreeVieChap.Nodes.Add(PublicCls.ChapTab_Name[i].ToString());
-                for (int num4 = 0; num4 < PublicCls.ChapTab_SecNum.Length; num4++)
+                for (int j = 0; j < PublicCls.ChapTab_SecNum.Length; j++)
                 {
                     // SecNum keys are CopyID followed by SecNum, so "03" + "12" gives "0312" and
                     // matches chapter "03". Only the first two characters are compared, so a
                     // chapter CopyID of any other length gets no sections, and a key shorter than
                     // two characters throws.
-                    if (PublicCls.ChapTab_SecNum[num4].ToString().Substring(0, 2) == PublicCls.ChapTab_CopyID[i].ToString())
+                    if (PublicCls.ChapTab_SecNum[j].ToString().Substring(0, 2) == PublicCls.ChapTab_CopyID[i].ToString())
                     {
                         // Nodes[i] is chapter i only because the tree was cleared and chapters are
                         // added in array order.
-                        TreeVieChap.Nodes[i].Nodes.Add(PublicCls.ChapTab_SecName[num4].ToString());
+                        TreeVieChap.Nodes[i].Nodes.Add(PublicCls.ChapTab_SecName[j].ToString());
                     }
                 }
             }
             TimerXL.Enabled = true;
             // This throws when the chapter file has no entries, since Nodes[0] must exist.
-            TreeNodeMouseClickEventArgs e2 = new TreeNodeMouseClickEventArgs(TreeVieChap.Nodes[0], MouseButtons.Left, 1, 13, 4);
-            TreeVieChap_NodeMouseClick(this, e2);
+            TreeNodeMouseClickEventArgs firstChapterClick = new TreeNodeMouseClickEventArgs(TreeVieChap.Nodes[0], MouseButtons.Left, 1, 13, 4);
+            TreeVieChap_NodeMouseClick(this, firstChapterClick);
             TreeVieChap.Nodes[0].Checked = true;
             PublicCls.Bool_Load = true;
         }
