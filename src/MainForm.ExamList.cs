@@ -33,7 +33,7 @@ namespace ValviLor
         private void showExamList()
         {
             XDocument xDocument = XDocument.Load(PublicCls.practiceFilePath + PublicCls.practiceFileName);
-            XElement xElement = xDocument.Element(XName.Get(StringTable.Get(17908)));
+            XElement root = xDocument.Element(XName.Get(StringTable.Get(17908)));
             // Must run before count is read: it clears and refills both lists from the chosen list
             // file.
             addItemToList(isSimulation);
@@ -43,20 +43,20 @@ namespace ValviLor
             {
                 // Items are added one per pass after Clear, so index i always addresses the item
                 // added here.
-                lv_examChoose.Items.Add((i + 1).ToString() ?? "");
+                lv_examChoose.Items.Add((i + 1).ToString());
                 this.lv_examChoose.Items[i].SubItems.Add(examTitleList[i]);
-                XElement xElement3 = xElement.Element(XName.Get(StringTable.Get(17958) + examNumberList[i]));
-                if (xElement3 != null)
+                XElement practice = root.Element(XName.Get(StringTable.Get(17958) + examNumberList[i]));
+                if (practice != null)
                 {
                     // Sub-items are positional; if this element is absent, the score and grade
                     // shift one column left.
-                    if (xElement3.Element(StringTable.Get(1032)) != null)
+                    if (practice.Element(StringTable.Get(1032)) != null)
                     {
-                        this.lv_examChoose.Items[i].SubItems.Add(xElement3.Element(StringTable.Get(1032)).Value);
+                        this.lv_examChoose.Items[i].SubItems.Add(practice.Element(StringTable.Get(1032)).Value);
                     }
-                    if (xElement3.Element(StringTable.Get(15470)) != null)
+                    if (practice.Element(StringTable.Get(15470)) != null)
                     {
-                        string text = xElement3.Element(StringTable.Get(15470)).Value;
+                        string text = practice.Element(StringTable.Get(15470)).Value;
                         this.lv_examChoose.Items[i].SubItems.Add(text);
                         this.showText(i, text);
                     }
@@ -79,8 +79,8 @@ namespace ValviLor
         {
             string text = string.Empty;
             // double.Parse uses the current culture and throws on text that is not a number.
-            int num = (int)(double.Parse(score) / 10.0);
-            switch (num)
+            int tens = (int)(double.Parse(score) / 10.0);
+            switch (tens)
             {
                 case 0:
                     text = StringTable.Get(22926);
@@ -125,8 +125,7 @@ namespace ValviLor
             // On a modally shown form this closes it once the caller returns; the assignments
             // below still run first.
             base.DialogResult = DialogResult.OK;
-            bool flag = PublicCls.SubjCode == StringTable.Get(32) || PublicCls.SubjCode == StringTable.Get(40) || PublicCls.SubjCode == StringTable.Get(48);
-            if (flag)
+            if (PublicCls.SubjCode == StringTable.Get(32) || PublicCls.SubjCode == StringTable.Get(40) || PublicCls.SubjCode == StringTable.Get(48))
             {
                 PublicCls.TimeCount = StringTable.Get(17922);
             }
@@ -134,47 +133,29 @@ namespace ValviLor
             {
                 PublicCls.TimeCount = StringTable.Get(17922);
             }
-            bool flag2 = PublicCls.SubjCode == StringTable.Get(16);
-            if (flag2)
+            if (PublicCls.SubjCode == StringTable.Get(16))
             {
                 PublicCls.CHScoreID = new string[40];
             }
-            else
-            {
-                bool flag3 = PublicCls.SubjCode == StringTable.Get(24);
-                if (flag3)
-                {
-                    PublicCls.CHScoreID = new string[40];
-                }
-            }
-            bool flag4 = PublicCls.SubjCode == StringTable.Get(8);
-            if (flag4)
+            else if (PublicCls.SubjCode == StringTable.Get(24))
             {
                 PublicCls.CHScoreID = new string[40];
             }
-            else
+            if (PublicCls.SubjCode == StringTable.Get(8))
             {
-                bool flag5 = PublicCls.SubjCode == StringTable.Get(0);
-                if (flag5)
-                {
-                    PublicCls.CHScoreID = new string[40];
-                }
-                else
-                {
-                    bool flag6 = PublicCls.SubjCode == StringTable.Get(32);
-                    if (flag6)
-                    {
-                        PublicCls.CHScoreID = new string[40];
-                    }
-                    else
-                    {
-                        bool flag7 = PublicCls.SubjCode == StringTable.Get(40);
-                        if (flag7)
-                        {
-                            PublicCls.CHScoreID = new string[40];
-                        }
-                    }
-                }
+                PublicCls.CHScoreID = new string[40];
+            }
+            else if (PublicCls.SubjCode == StringTable.Get(0))
+            {
+                PublicCls.CHScoreID = new string[40];
+            }
+            else if (PublicCls.SubjCode == StringTable.Get(32))
+            {
+                PublicCls.CHScoreID = new string[40];
+            }
+            else if (PublicCls.SubjCode == StringTable.Get(40))
+            {
+                PublicCls.CHScoreID = new string[40];
             }
             // Subject codes not listed above keep their existing array, which is blanked here too.
             for (int i = 0; i < PublicCls.CHScoreID.Length; i++)
@@ -196,9 +177,9 @@ namespace ValviLor
             {
                 xDocument = XDocument.Load(PublicCls.practiceFilePath + PublicCls.simulationExamListName);
             }
-            XElement xElement = xDocument.Element(XName.Get(StringTable.Get(17908)));
-            XElement xElement2 = xElement.Element(XName.Get(StringTable.Get(17938)));
-            IEnumerable<XElement> elements = xElement2.Elements();
+            XElement root = xDocument.Element(XName.Get(StringTable.Get(17908)));
+            XElement examList = root.Element(XName.Get(StringTable.Get(17938)));
+            IEnumerable<XElement> elements = examList.Elements();
             foreach (XElement item in elements)
             {
                 // examNumberList and examTitleList stay parallel, one entry per child. A missing
@@ -214,8 +195,8 @@ namespace ValviLor
         /// </summary>
         private void MainForm_SizeChanged(object sender, EventArgs e)
         {
-            double height = (double)base.Height / 720.0;
-            double width = (double)base.Width / 1280.0;
+            double height = base.Height / 720.0;
+            double width = base.Width / 1280.0;
             // Buttons sit 36 design units apart and are 32 high, leaving a 4-unit gap that scales
             // with them.
             this.ButGDCT.Location = new Point((int)(width * 15.0), (int)(height * 117.0));

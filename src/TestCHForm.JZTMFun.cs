@@ -195,20 +195,19 @@ namespace ValviLor
                 // If the attribute is missing, the explicit string cast gives null and the
                 // concatenation treats it as empty.
                 StrAtrTemp = AttrNames.CHVsTemplateID + (string)element.Attribute(AttrNames.CHScoreName) + AttrNames.CHNameID;
-                // CHScoreID must hold an object[] or the cast throws. An empty entry shows the
-                // plain caption. A matching entry shows the prompt to click for the answer
+                // An empty entry shows the plain caption. A matching entry shows the prompt to click for the answer
                 // explanation. Any other entry is appended in brackets.
-                if (object.Equals(((object[])PublicCls.CHScoreID)[ChooseTempID], ""))
+                if (object.Equals(PublicCls.CHScoreID[ChooseTempID], ""))
                 {
                     Label5.Text = StrAtrTemp;
                 }
-                else if (object.Equals((string)element.Attribute(AttrNames.CHScoreName), ((object[])PublicCls.CHScoreID)[ChooseTempID]))
+                else if (object.Equals((string)element.Attribute(AttrNames.CHScoreName), PublicCls.CHScoreID[ChooseTempID]))
                 {
                     Label5.Text = "--(点击可以查看回答解析)";
                 }
                 else
                 {
-                    Label5.Text = StrAtrTemp + "--(" + ((object[])PublicCls.CHScoreID)[ChooseTempID] + ")";
+                    Label5.Text = StrAtrTemp + "--(" + PublicCls.CHScoreID[ChooseTempID] + ")";
                 }
                 RichTextBoxAns.Text = (string)element.Attribute(AttrNames.Answer);
             }

@@ -22,9 +22,9 @@ namespace ValviLor
             // Maps PubOperID into 1..TempNumOne, with a zero remainder counting as TempNumOne. For
             // example, with TempNumOne 10, an id of 23 gives 3 and an id of 20 gives 10.
             // TempNumOne must be nonzero, or the modulo throws DivideByZeroException.
-            if (PublicCls.PubOperID % (long)((ulong)PublicCls.TempNumOne) != 0L)
+            if (PublicCls.PubOperID % PublicCls.TempNumOne != 0L)
             {
-                filter.TempPubOperID = Convert.ToInt32(PublicCls.PubOperID % (long)((ulong)PublicCls.TempNumOne));
+                filter.TempPubOperID = Convert.ToInt32(PublicCls.PubOperID % PublicCls.TempNumOne);
             }
             else
             {
@@ -33,13 +33,13 @@ namespace ValviLor
             // When EndInt is 5, TaoIDInt replaces the computed value.
             if (PublicCls.EndInt == 5U)
             {
-                filter.TempPubOperID = Convert.ToInt32(PublicCls.TaoIDInt);
+                filter.TempPubOperID = PublicCls.TaoIDInt;
             }
             // Where is deferred, so root is only read when the foreach runs. If several elements
             // match, each pass overwrites the same controls, and the last match is what stays on
             // screen.
             this.chooseQuesItems = this.root.Elements().Where(filter.IsMatch);
-            foreach (XElement xElement in this.chooseQuesItems)
+            foreach (XElement question in this.chooseQuesItems)
             {
                 // Sizes are reset on every pass so that heights from an earlier question never
                 // carry over into this layout.
@@ -48,14 +48,14 @@ namespace ValviLor
                 this.RichTextB.Size = new System.Drawing.Size(720, 20);
                 this.RichTextC.Size = new System.Drawing.Size(720, 20);
                 this.RichTextD.Size = new System.Drawing.Size(720, 20);
-                // The flags below test against this maximum. The narrower indents (21 for text, 2
-                // for radio buttons) can only be chosen while it stays above 100.
+                // The placement tests below compare with this maximum. The narrower indents (21
+                // for text, 2 for radio buttons) can only be chosen while it stays above 100.
                 this.Scorepanel.VerticalScroll.Maximum = 200;
                 this.QuestionBox.Text = "";
                 // Element returns null when the child is missing, so a question without
                 // QuestionText throws NullReferenceException here. The same holds for each Page
                 // element and ChooseTypeNum.
-                this.QuestionBox.Text = xElement.Element("QuestionText").Value;
+                this.QuestionBox.Text = question.Element("QuestionText").Value;
                 this.QuestionBox.Text = this.QuestionBox.Text.Replace("[text1]", "[text2]").Replace("[text3]", "").Replace("[text1]", "[text2]");
                 if (this.Scorepanel.VerticalScroll.Value > 0)
                 {
@@ -91,13 +91,12 @@ namespace ValviLor
                 this.QuestionBox.BackColor = SystemColors.Window;
                 this.QuestionBox.ForeColor = SystemColors.WindowText;
 
-                this.RichTextA.Text = xElement.Element("PageA").Value;
+                this.RichTextA.Text = question.Element("PageA").Value;
                 this.RichTextA.Text = this.RichTextA.Text.Replace("[text1]", "[text2]").Replace("[text3]", "").Replace("[text1]", "[text2]");
                 this.RichTextA.Size = new System.Drawing.Size(720, 20 * this.RichTextA.Lines.Length);
                 // The single & evaluates both sides. When the content bottom passes the scroll
                 // maximum, the option moves 10 px left.
-                bool flag = this.QuestionBox.Location.Y + this.QuestionBox.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
-                if (flag)
+                if (this.QuestionBox.Location.Y + this.QuestionBox.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100)
                 {
                     this.RichTextA.Location = new System.Drawing.Point(21, this.QuestionBox.Location.Y + this.QuestionBox.Size.Height + 2);
                 }
@@ -108,8 +107,7 @@ namespace ValviLor
                 this.RichTextA.BorderStyle = BorderStyle.None;
                 this.RichTextA.Cursor = Cursors.Default;
                 this.RadioButtonA.Size = new System.Drawing.Size(20, 20);
-                bool flag2 = this.QuestionBox.Location.Y + this.QuestionBox.Size.Height + this.RichTextA.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
-                if (flag2)
+                if (this.QuestionBox.Location.Y + this.QuestionBox.Size.Height + this.RichTextA.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100)
                 {
                     this.RadioButtonA.Location = new System.Drawing.Point(2, this.QuestionBox.Location.Y + this.QuestionBox.Size.Height + 2);
                 }
@@ -122,11 +120,10 @@ namespace ValviLor
                 this.RadioButtonA.BackColor = SystemColors.Window;
                 this.RadioButtonA.ForeColor = SystemColors.WindowText;
 
-                this.RichTextB.Text = xElement.Element("PageB").Value;
+                this.RichTextB.Text = question.Element("PageB").Value;
                 this.RichTextB.Text = this.RichTextB.Text.Replace("[text1]", "[text2]").Replace("[text3]", "").Replace("[text1]", "[text2]");
                 this.RichTextB.Size = new System.Drawing.Size(720, 20 * this.RichTextB.Lines.Length);
-                bool flag3 = this.RichTextA.Location.Y + this.RichTextA.Size.Height + this.RichTextB.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
-                if (flag3)
+                if (this.RichTextA.Location.Y + this.RichTextA.Size.Height + this.RichTextB.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100)
                 {
                     this.RichTextB.Location = new System.Drawing.Point(21, this.RichTextA.Location.Y + this.RichTextA.Size.Height + 2);
                 }
@@ -136,8 +133,7 @@ namespace ValviLor
                 }
                 this.RichTextB.BorderStyle = BorderStyle.None;
                 this.RichTextB.Cursor = Cursors.Default;
-                bool flag4 = this.RichTextB.Location.Y + this.RichTextB.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
-                if (flag4)
+                if (this.RichTextB.Location.Y + this.RichTextB.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100)
                 {
                     // The Y position repeats RichTextB's, so the button lines up with the top of
                     // option B.
@@ -153,12 +149,11 @@ namespace ValviLor
                 this.RadioButtonB.BackColor = SystemColors.Window;
                 this.RadioButtonB.ForeColor = SystemColors.WindowText;
 
-                this.RichTextC.Text = xElement.Element("PageC").Value;
+                this.RichTextC.Text = question.Element("PageC").Value;
                 this.RichTextC.Text = this.RichTextC.Text.Replace("[text1]", "[text2]").Replace("[text3]", "").Replace("[text1]", "[text2]");
                 // RichTextC still has the 20 px height set at loop start here, because it is only
                 // resized after it is placed.
-                bool flag5 = this.RichTextB.Location.Y + this.RichTextB.Size.Height + this.RichTextC.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
-                if (flag5)
+                if (this.RichTextB.Location.Y + this.RichTextB.Size.Height + this.RichTextC.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100)
                 {
                     this.RichTextC.Location = new System.Drawing.Point(21, this.RichTextB.Location.Y + this.RichTextB.Size.Height + 2);
                 }
@@ -169,8 +164,7 @@ namespace ValviLor
                 this.RichTextC.Size = new System.Drawing.Size(720, 20 * this.RichTextC.Lines.Length);
                 this.RichTextC.BorderStyle = BorderStyle.None;
                 this.RichTextC.Cursor = Cursors.Default;
-                bool flag6 = this.RichTextC.Location.Y + this.RichTextC.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
-                if (flag6)
+                if (this.RichTextC.Location.Y + this.RichTextC.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100)
                 {
                     this.RadioButtonC.Location = new System.Drawing.Point(2, this.RichTextB.Location.Y + this.RichTextB.Size.Height + 2);
                 }
@@ -184,11 +178,10 @@ namespace ValviLor
                 this.RadioButtonC.BackColor = SystemColors.Window;
                 this.RadioButtonC.ForeColor = SystemColors.WindowText;
 
-                this.RichTextD.Text = xElement.Element("PageD").Value;
+                this.RichTextD.Text = question.Element("PageD").Value;
                 this.RichTextD.Text = this.RichTextD.Text.Replace("[text1]", "[text2]").Replace("[text3]", "").Replace("[text1]", "[text2]");
                 this.RichTextD.Size = new System.Drawing.Size(720, 20 * this.RichTextD.Lines.Length);
-                bool flag7 = this.RichTextC.Location.Y + this.RichTextC.Size.Height + this.RichTextD.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
-                if (flag7)
+                if (this.RichTextC.Location.Y + this.RichTextC.Size.Height + this.RichTextD.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100)
                 {
                     this.RichTextD.Location = new System.Drawing.Point(21, this.RichTextC.Location.Y + this.RichTextC.Size.Height + 2);
                 }
@@ -198,8 +191,7 @@ namespace ValviLor
                 }
                 this.RichTextD.BorderStyle = BorderStyle.None;
                 this.RichTextD.Cursor = Cursors.Default;
-                bool flag8 = this.RichTextD.Location.Y + this.RichTextD.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100;
-                if (flag8)
+                if (this.RichTextD.Location.Y + this.RichTextD.Size.Height + 2 > this.Scorepanel.VerticalScroll.Maximum & this.Scorepanel.VerticalScroll.Maximum > 100)
                 {
                     this.RadioButtonD.Location = new System.Drawing.Point(2, this.RichTextC.Location.Y + this.RichTextC.Size.Height + 2);
                 }
@@ -216,22 +208,21 @@ namespace ValviLor
                 // The correct choice from ChooseTypeNum, in the same form as in paper mode, so the
                 // option clicks read it as the character before the last. It is shown alone when
                 // no answer is recorded.
-                this.StrAtrTemp = string.Concat(AttrNames.CHVsTemplateID, xElement.Element("ChooseTypeNum").Value, AttrNames.CHNameID);
-                // CHScoreID must be an object[], or the cast throws InvalidCastException. An empty
-                // entry at ChooseTempID means the learner has not answered.
-                if (object.Equals(((object[])PublicCls.CHScoreID)[ChooseTempID], ""))
+                this.StrAtrTemp = string.Concat(AttrNames.CHVsTemplateID, question.Element("ChooseTypeNum").Value, AttrNames.CHNameID);
+                // An empty entry at ChooseTempID means the learner has not answered.
+                if (object.Equals(PublicCls.CHScoreID[ChooseTempID], ""))
                 {
                     this.Label5.Text = this.StrAtrTemp;
                 }
-                else if (object.Equals(xElement.Element("ChooseTypeNum").Value, ((object[])PublicCls.CHScoreID)[ChooseTempID]))
+                else if (object.Equals(question.Element("ChooseTypeNum").Value, PublicCls.CHScoreID[ChooseTempID]))
                 {
                     this.Label5.Text = "你選擇的答案是正確的!你是太棒了！";
                 }
                 else
                 {
-                    this.Label5.Text = string.Concat(this.StrAtrTemp, ",你選擇的答案(", ((object[])PublicCls.CHScoreID)[ChooseTempID], ")是錯誤的！");
+                    this.Label5.Text = string.Concat(this.StrAtrTemp, ",你選擇的答案(", PublicCls.CHScoreID[ChooseTempID], ")是錯誤的！");
                 }
-                this.RichTextBoxAns.Text = xElement.Element("Page").Value;
+                this.RichTextBoxAns.Text = question.Element("Page").Value;
             }
         }
     }
