@@ -92,19 +92,19 @@ namespace ValviLor
 
                 if (WhereRows >= 2) //每題有多個空
                 {
-                    int book_num = 0;
+                    int rightCount = 0;
                     for (int i = 0; i < FileNameSpace.Length; i++) //逐空比對
                     {
                         string Answer = RemoveMarks(FileNameSpace[i], true);
                         if (Para.IndexOf("[") < 0)
                         {
                             if (Answer == RemoveMarks(Para, false))
-                                book_num = book_num + 1;
+                                rightCount = rightCount + 1;
                         }
                         else
                         {
                             if (Answer == RemoveMarks(Para.Substring(0, Para.IndexOf("[")), false))
-                                book_num = book_num + 1;
+                                rightCount = rightCount + 1;
 
                             // Each blank uses up the expected text up to the next "[". After the
                             // last "[" the rest is compared as a whole.
@@ -115,7 +115,7 @@ namespace ValviLor
                     // The score is truncated. For example, 2 of 3 blanks right with Score 10 gives
                     // (int)6.67 = 6. It returns true even when no blank is right, which gives a
                     // score of 0.
-                    PublicCls.PubCXSJScore = (int)(((double)book_num / (double)WhereRows) * Score); //答對數 / 空數 * Score
+                    PublicCls.PubCXSJScore = (int)(((double)rightCount / (double)WhereRows) * Score); //答對數 / 空數 * Score
                     return true;
                 }
 

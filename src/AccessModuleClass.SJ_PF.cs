@@ -154,7 +154,7 @@ namespace ValviLor
             {
                 (string)SubText(GetStartupPath(), 0, 1),
                 StringTable.Get(72),
-                (string)PublicCls.TestID,
+                PublicCls.TestID,
                 StringTable.Get(92),
                 (string)fileName
             }), GetDefaultEncoding());

@@ -21,9 +21,9 @@ namespace ValviLor
               object Para4, object Para5, object Para6, int Score, object ErrorMsg, object ErrorWhat)
         {
 
-            string[] aa;    //分割時所用的陣列
-            string bb=""; //判斷用的字串
-            bool aCheckFalse = false;   //判斷用的變數
+            string[] lines;    //分割時所用的陣列
+            string text=""; //判斷用的字串
+            bool found = false;   //判斷用的變數
 
             // Convert.ToString turns a null FileName into an empty string, which File.Exists
             // rejects, so the ToString call below never sees null.
@@ -32,26 +32,26 @@ namespace ValviLor
                 return false;
             }
 
-            aa = File.ReadAllLines(FileName.ToString(), Encoding.Default);
+            lines = File.ReadAllLines(FileName.ToString(), Encoding.Default);
 
-            for (int k = 0; k <= aa.Length - 1; k++)
+            for (int k = 0; k <= lines.Length - 1; k++)
             {
                 #region 附加前置碼
-                // The first line always seeds bb. Later lines restart bb only when WhereRows is at
-                // least 2; otherwise bb keeps the text built so far.
+                // The first line always seeds text. Later lines restart text only when WhereRows is
+                // at least 2; otherwise text keeps what was built so far.
                 if (k == 0)
                 {
                     //附加前置碼
-                    bb = aa[k].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊").Replace("/", "／")
+                    text = lines[k].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊").Replace("/", "／")
                         .Replace("?", "？").Replace("[", "［").Replace("]", "］").Replace("{", "｛").Replace("}", "｝").Replace("'", "＇");
                 }
                 else if (WhereRows >= 2)
                 {
                     // The "|" is added after the replacements, so it stays an ASCII bar at the
                     // start of each window.
-                    bb="";
+                    text="";
                     //附加前置碼
-                    bb = bb +"|" + aa[k].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊").Replace("/", "／")
+                    text = text +"|" + lines[k].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊").Replace("/", "／")
                                 .Replace("?", "？").Replace("[", "［").Replace("]", "］").Replace("{", "｛").Replace("}", "｝").Replace("'", "＇");
                 }
 
@@ -65,7 +65,7 @@ namespace ValviLor
                     #region 如果附近沒有繼續讀行
                     // Offsets only grow, so once one is past the last line every later offset is
                     // skipped too.
-                    if (k + i > aa.Length - 1)
+                    if (k + i > lines.Length - 1)
                     {
                         continue;
                     }
@@ -77,11 +77,11 @@ namespace ValviLor
                         bool Check01 = false;       //判斷是否存在的變數
 
                         // Score lines are appended for each offset. These lines overlap between
-                        // offsets, so the same line can appear in bb more than once.
+                        // offsets, so the same line can appear in text more than once.
                         for (int j = 0; j <= Score - 1; j++)
                         {
                             #region 字串附加
-                            if (k + i + j > aa.Length - 1)
+                            if (k + i + j > lines.Length - 1)
                             {
                                 continue;
                             }
@@ -90,18 +90,18 @@ namespace ValviLor
                             // not converted, so a term holding a listed ASCII character such as
                             // "<" or "'" can never match and must be passed in full-width form.
                             // Both "<" and ">" become full-width parentheses.
-                            bb = bb + " " + aa[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
+                            text = text + " " + lines[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
                                 .Replace("/", "／").Replace("?", "？").Replace("[", "［").Replace("]", "］").Replace("{", "｛").Replace("}", "｝").Replace("'", "＇");
                             #endregion
 
                             #region 如果判斷成立
-                            // String.Contains is ordinal and case-sensitive. bb is not cleared
-                            // between terms, so text appended for an earlier term is still
-                            // searched here.
-                            Check01 = bb.Contains(Convert.ToString(Para1));
+                            // String.Contains is ordinal and case-sensitive. The text is not
+                            // cleared between terms, so what was appended for an earlier term is
+                            // still searched here.
+                            Check01 = text.Contains(Convert.ToString(Para1));
                             if (Check01 == true)
                             {
-                                aCheckFalse = true;
+                                found = true;
                                 break;
                             }
                             #endregion
@@ -128,19 +128,19 @@ namespace ValviLor
                         for (int j = 0; j <= Score - 1; j++)
                         {
                             #region 字串附加
-                            if (k + i + j > aa.Length - 1)
+                            if (k + i + j > lines.Length - 1)
                             {
                                 continue;
                             }
-                            bb = bb + " " + aa[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
+                            text = text + " " + lines[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
                                 .Replace("/", "／").Replace("?", "？").Replace("[", "［").Replace("]", "］").Replace("{", "｛").Replace("}", "｝").Replace("'", "＇");
                             #endregion
 
                             #region 如果判斷成立
-                            Check02 = bb.Contains(Convert.ToString(Para2));
+                            Check02 = text.Contains(Convert.ToString(Para2));
                             if (Check02 == true)
                             {
-                                aCheckFalse = true;
+                                found = true;
                                 break;
                             }
                             #endregion
@@ -163,19 +163,19 @@ namespace ValviLor
                         for (int j = 0; j <= Score - 1; j++)
                         {
                             #region 字串附加
-                            if (k + i + j > aa.Length - 1)
+                            if (k + i + j > lines.Length - 1)
                             {
                                 continue;
                             }
-                            bb = bb + " " + aa[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
+                            text = text + " " + lines[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
                                 .Replace("/", "／").Replace("?", "？").Replace("[", "［").Replace("]", "］").Replace("{", "｛").Replace("}", "｝").Replace("'", "＇");
                             #endregion
 
                             #region 如果判斷成立
-                            Check03 = bb.Contains(Convert.ToString(Para3));
+                            Check03 = text.Contains(Convert.ToString(Para3));
                             if (Check03 == true)
                             {
-                                aCheckFalse = true;
+                                found = true;
                                 break;
                             }
                             #endregion
@@ -198,19 +198,19 @@ namespace ValviLor
                         for (int j = 0; j <= Score - 1; j++)
                         {
                             #region 字串附加
-                            if (k + i + j > aa.Length - 1)
+                            if (k + i + j > lines.Length - 1)
                             {
                                 continue;
                             }
-                            bb = bb + " " + aa[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
+                            text = text + " " + lines[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
                                 .Replace("/", "／").Replace("?", "？").Replace("[", "［").Replace("]", "］").Replace("{", "｛").Replace("}", "｝").Replace("'", "＇");
                             #endregion
 
                             #region 如果判斷成立
-                            Check04 = bb.Contains(Convert.ToString(Para4));
+                            Check04 = text.Contains(Convert.ToString(Para4));
                             if (Check04 == true)
                             {
-                                aCheckFalse = true;
+                                found = true;
                                 break;
                             }
                             #endregion
@@ -233,19 +233,19 @@ namespace ValviLor
                         for (int j = 0; j <= Score - 1; j++)
                         {
                             #region 字串附加
-                            if (k + i + j > aa.Length - 1)
+                            if (k + i + j > lines.Length - 1)
                             {
                                 continue;
                             }
-                            bb = bb + " " + aa[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
+                            text = text + " " + lines[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
                                 .Replace("/", "／").Replace("?", "？").Replace("[", "［").Replace("]", "］").Replace("{", "｛").Replace("}", "｝").Replace("'", "＇");
                             #endregion
 
                             #region 如果判斷成立
-                            Check05 = bb.Contains(Convert.ToString(Para5));
+                            Check05 = text.Contains(Convert.ToString(Para5));
                             if (Check05 == true)
                             {
-                                aCheckFalse = true;
+                                found = true;
                                 break;
                             }
                             #endregion
@@ -268,19 +268,19 @@ namespace ValviLor
                         for (int j = 0; j <= Score - 1; j++)
                         {
                             #region 字串附加
-                            if (k + i + j > aa.Length - 1)
+                            if (k + i + j > lines.Length - 1)
                             {
                                 continue;
                             }
-                            bb = bb + " " + aa[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
+                            text = text + " " + lines[k + i + j].Replace("<", "（").Replace(">", "）").Replace("%", "％").Replace("*", "＊")
                                 .Replace("/", "／").Replace("?", "？").Replace("[", "［").Replace("]", "］").Replace("{", "｛").Replace("}", "｝").Replace("'", "＇");
                             #endregion
 
                             #region 如果判斷成立
-                            Check06 = bb.Contains(Convert.ToString(Para6));
+                            Check06 = text.Contains(Convert.ToString(Para6));
                             if (Check06 == true)
                             {
-                                aCheckFalse = true;
+                                found = true;
                                 break;
                             }
                             #endregion
@@ -304,7 +304,7 @@ namespace ValviLor
             // Reached by a goto on a hit, or after every line is scanned without one.
             GoEnd:
 
-            return aCheckFalse;
+            return found;
         }
     }
 }

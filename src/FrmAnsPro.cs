@@ -34,7 +34,7 @@ namespace ValviLor
 					// The time from creation to last write is scored as Minutes * 60 + Seconds.
 					// For example, 1 min 5 s gives 65, which passes, and 0 min 59 s gives 59,
 					// which fails.
-					if (ToInt32(ToInt32(mainSpan.Minutes) * 60) + ToInt32(ToInt32(mainSpan.Seconds)) >= 60)
+					if (mainSpan.Minutes * 60 + mainSpan.Seconds >= 60)
 					{
 						SetControlText(label18, StatusOkText());
 						// All three files in this branch write the same flag, boolWEP[0]. A later
@@ -54,7 +54,7 @@ namespace ValviLor
 					DateTime secondCreated = GetCreationTime(secondFile);
 					DateTime secondWritten = GetLastWriteTime(secondFile);
 					TimeSpan secondSpan = SubtractTimes(secondWritten, secondCreated);
-					if (ToInt32(ToInt32(secondSpan.Minutes) * 60) + ToInt32(ToInt32(secondSpan.Seconds)) >= 60)
+					if (secondSpan.Minutes * 60 + secondSpan.Seconds >= 60)
 					{
 						SetControlText(label21, StatusOkText());
 						boolWEP[0] = true;
@@ -75,7 +75,7 @@ namespace ValviLor
 				DateTime thirdCreated = GetCreationTime(thirdFile);
 				DateTime thirdWritten = GetLastWriteTime(thirdFile);
 				TimeSpan thirdSpan = SubtractTimes(thirdWritten, thirdCreated);
-				if (ToInt32(ToInt32(thirdSpan.Minutes) * 60) + ToInt32(ToInt32(thirdSpan.Seconds)) >= 60)
+				if (thirdSpan.Minutes * 60 + thirdSpan.Seconds >= 60)
 				{
 					SetControlText(label23, StatusOkText());
 					boolWEP[0] = true;
@@ -99,7 +99,7 @@ namespace ValviLor
 				DateTime operatorCreated = GetCreationTime(operatorFile);
 				DateTime operatorWritten = GetLastWriteTime(operatorFile);
 				TimeSpan operatorSpan = SubtractTimes(operatorWritten, operatorCreated);
-				if (ToInt32(ToInt32(operatorSpan.Minutes) * 60) + ToInt32(ToInt32(operatorSpan.Seconds)) >= 60)
+				if (operatorSpan.Minutes * 60 + operatorSpan.Seconds >= 60)
 				{
 					SetControlText(label18, StatusOkText());
 					boolWEP[0] = true;
@@ -129,8 +129,8 @@ namespace ValviLor
 					DateTime pairCreatedB = GetCreationTime(pairFileB);
 					DateTime pairWrittenB = GetLastWriteTime(pairFileB);
 					TimeSpan pairSpanB = SubtractTimes(pairWrittenB, pairCreatedB);
-					bool pairWorked = ToInt32(ToInt32(pairSpanA.Minutes) * 60) + ToInt32(ToInt32(pairSpanA.Seconds)) >= 60
-						|| ToInt32(ToInt32(pairSpanB.Minutes) * 60) + ToInt32(ToInt32(pairSpanB.Seconds)) >= 60;
+					bool pairWorked = pairSpanA.Minutes * 60 + pairSpanA.Seconds >= 60
+						|| pairSpanB.Minutes * 60 + pairSpanB.Seconds >= 60;
 					if (pairWorked)
 					{
 						SetControlText(label18, StatusOkText());
@@ -162,8 +162,8 @@ namespace ValviLor
 					DateTime pairCreatedD = GetCreationTime(pairFileD);
 					DateTime pairWrittenD = GetLastWriteTime(pairFileD);
 					TimeSpan pairSpanD = SubtractTimes(pairWrittenD, pairCreatedD);
-					bool secondPairWorked = ToInt32(ToInt32(pairSpanC.Minutes) * 60) + ToInt32(ToInt32(pairSpanC.Seconds)) >= 60
-						|| ToInt32(ToInt32(pairSpanD.Minutes) * 60) + ToInt32(ToInt32(pairSpanD.Seconds)) >= 60;
+					bool secondPairWorked = pairSpanC.Minutes * 60 + pairSpanC.Seconds >= 60
+						|| pairSpanD.Minutes * 60 + pairSpanD.Seconds >= 60;
 					if (secondPairWorked)
 					{
 						SetControlText(label21, StatusOkText());
@@ -191,7 +191,7 @@ namespace ValviLor
 				DateTime lastCreated = GetCreationTime(lastFile);
 				DateTime lastWritten = GetLastWriteTime(lastFile);
 				TimeSpan lastSpan = SubtractTimes(lastWritten, lastCreated);
-				if (ToInt32(ToInt32(lastSpan.Minutes) * 60) + ToInt32(ToInt32(lastSpan.Seconds)) >= 60)
+				if (lastSpan.Minutes * 60 + lastSpan.Seconds >= 60)
 				{
 					SetControlText(label23, StatusOkText());
 					boolWEP[2] = true;
@@ -219,7 +219,7 @@ namespace ValviLor
 					DateTime tripleCreatedA = GetCreationTime(tripleFileA);
 					DateTime tripleWrittenA = GetLastWriteTime(tripleFileA);
 					TimeSpan tripleSpanA = SubtractTimes(tripleWrittenA, tripleCreatedA);
-					if (ToInt32(ToInt32(tripleSpanA.Minutes) * 60) + ToInt32(ToInt32(tripleSpanA.Seconds)) >= 60)
+					if (tripleSpanA.Minutes * 60 + tripleSpanA.Seconds >= 60)
 					{
 						SetControlText(label18, StatusOkText());
 						boolWEP[0] = true;
@@ -236,7 +236,7 @@ namespace ValviLor
 					DateTime tripleCreatedB = GetCreationTime(tripleFileB);
 					DateTime tripleWrittenB = GetLastWriteTime(tripleFileB);
 					TimeSpan tripleSpanB = SubtractTimes(tripleWrittenB, tripleCreatedB);
-					if (ToInt32(ToInt32(tripleSpanB.Minutes) * 60) + ToInt32(ToInt32(tripleSpanB.Seconds)) >= 60)
+					if (tripleSpanB.Minutes * 60 + tripleSpanB.Seconds >= 60)
 					{
 						SetControlText(label21, StatusOkText());
 						// As in the first branch, each existing file overwrites boolWEP[0], and
@@ -257,7 +257,7 @@ namespace ValviLor
 				DateTime tripleCreatedC = GetCreationTime(tripleFileC);
 				DateTime tripleWrittenC = GetLastWriteTime(tripleFileC);
 				TimeSpan tripleSpanC = SubtractTimes(tripleWrittenC, tripleCreatedC);
-				if (ToInt32(ToInt32(tripleSpanC.Minutes) * 60) + ToInt32(ToInt32(tripleSpanC.Seconds)) >= 60)
+				if (tripleSpanC.Minutes * 60 + tripleSpanC.Seconds >= 60)
 				{
 					SetControlText(label23, StatusOkText());
 					boolWEP[0] = true;
@@ -285,7 +285,7 @@ namespace ValviLor
 			DateTime checkCreated = GetCreationTime(checkFile);
 			DateTime checkWritten = GetLastWriteTime(checkFile);
 			TimeSpan checkSpan = SubtractTimes(checkWritten, checkCreated);
-			if (ToInt32(ToInt32(checkSpan.Minutes) * 60) + ToInt32(ToInt32(checkSpan.Seconds)) >= 60)
+			if (checkSpan.Minutes * 60 + checkSpan.Seconds >= 60)
 			{
 				SetControlText(label18, StatusOkText());
 				boolWEP[0] = true;
