@@ -18,57 +18,57 @@ namespace ValviLor
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool FileExists(object e) => File.Exists(Convert.ToString(e));
+        private static bool FileExists(object path) => File.Exists(Convert.ToString(path));
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static object ReadLines(object e, object i) => File.ReadAllLines((string)e, (Encoding)i);
+        private static object ReadLines(object path, object encoding) => File.ReadAllLines((string)path, (Encoding)encoding);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static object GetDefaultEncoding() => Encoding.Default;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool ObjectNotEqual(object e, object i) => Convert.ToString(e) != Convert.ToString(i);
+        private static bool ObjectNotEqual(object value, object other) => Convert.ToString(value) != Convert.ToString(other);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static object ConcatText(object e, object i) => string.Concat(e, i);
+        private static object ConcatText(object value, object other) => string.Concat(value, other);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static int IndexOfText(object e, object i) => Convert.ToString(e).IndexOf((string)i);
+        private static int IndexOfText(object value, object search) => Convert.ToString(value).IndexOf((string)search);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool TextEquals(object e, object i) => Convert.ToString(e) == Convert.ToString(i);
+        private static bool TextEquals(object value, object other) => Convert.ToString(value) == Convert.ToString(other);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static int ToInt(double e) => Convert.ToInt32(e);
+        private static int ToInt(double value) => Convert.ToInt32(value);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static double ToDouble(int e) => Convert.ToDouble(e);
+        private static double ToDouble(int value) => Convert.ToDouble(value);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool TextContains(object e, object i) => Convert.ToString(e).Contains((string)i);
+        private static bool TextContains(object value, object search) => Convert.ToString(value).Contains((string)search);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static object TrimText(object e) => Convert.ToString(e).Trim();
+        private static object TrimText(object value) => Convert.ToString(value).Trim();
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static object ToText(object e) => Convert.ToString(e);
+        private static object ToText(object value) => Convert.ToString(value);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static object SubText(object e, int i, int m) => Convert.ToString(e).Substring(i, m);
+        private static object SubText(object value, int start, int length) => Convert.ToString(value).Substring(start, length);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static int TextLength(object e) => Convert.ToString(e).Length;
+        private static int TextLength(object value) => Convert.ToString(value).Length;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static object GetStartupPath() => Application.StartupPath;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static object ConcatAll(object e) => string.Concat((string[])e);
+        private static object ConcatAll(object parts) => string.Concat((string[])parts);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static object ReplaceText(object e, object i, object m) => Convert.ToString(e).Replace((string)i, (string)m);
+        private static object ReplaceText(object value, object oldText, object newText) => Convert.ToString(value).Replace((string)oldText, (string)newText);
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private static bool IsValidAnswer(object e) => !string.IsNullOrEmpty(Convert.ToString(e));
+        private static bool IsValidAnswer(object answer) => !string.IsNullOrEmpty(Convert.ToString(answer));
     }
 }

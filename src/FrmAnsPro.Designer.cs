@@ -23,9 +23,9 @@ namespace ValviLor
             DTQK();
         }
 
-        internal static object CombinePath(object e, object i) => Path.Combine((string)e, (string)i);
+        internal static object CombinePath(object folder, object name) => Path.Combine((string)folder, (string)name);
 
-        internal static bool PathExists(object e) => FileExists(e);
+        internal static bool PathExists(object path) => FileExists(path);
 
         internal static object StatusOkText() => "已完成";
 
