@@ -17,7 +17,7 @@ namespace ValviLor
             }
             operationChapterFile = XDocument.Load(pMainForm.HandLearnTable);
             operationChapterFileRoot = operationChapterFile.Root;
-            int iLessonIndex = 0;
+            int index = 0;
             uint count = 0u;
 
             XDocument chapterDocument = XDocument.Load(StringStore.Instance.GetString(15052));
@@ -28,12 +28,12 @@ namespace ValviLor
             PublicCls.ChapTab_Name = new string[count];
             foreach (XElement chapter in chapters)
             {
-                PublicCls.ChapTab_CopyID[iLessonIndex] = (string)chapter.Attribute(StringStore.Instance.GetString(12076));
-                PublicCls.ChapTab_Name[iLessonIndex] = (string)chapter.Attribute(StringStore.Instance.GetString(12092));
-                iLessonIndex++;
+                PublicCls.ChapTab_CopyID[index] = (string)chapter.Attribute(StringStore.Instance.GetString(12076));
+                PublicCls.ChapTab_Name[index] = (string)chapter.Attribute(StringStore.Instance.GetString(12092));
+                index++;
             }
 
-            iLessonIndex = 0;
+            index = 0;
             XDocument knowledgeDocument = XDocument.Load(StringStore.Instance.GetString(15096));
             XElement knowledgeRoot = knowledgeDocument.Root;
             IEnumerable<XElement> knowledgePoints = knowledgeRoot.Elements()
@@ -49,17 +49,17 @@ namespace ValviLor
                 // topic "12" gives "0312". A missing topic attribute throws here.
                 if (((string)point.Attribute(StringStore.Instance.GetString(15136))).Length < 2)
                 {
-                    PublicCls.ChapTab_QuesID[iLessonIndex] = (string)point.Attribute(StringStore.Instance.GetString(12076))
+                    PublicCls.ChapTab_QuesID[index] = (string)point.Attribute(StringStore.Instance.GetString(12076))
                         + StringStore.Instance.GetString(566)
                         + (string)point.Attribute(StringStore.Instance.GetString(15136));
                 }
                 else
                 {
-                    PublicCls.ChapTab_QuesID[iLessonIndex] = (string)point.Attribute(StringStore.Instance.GetString(12076))
+                    PublicCls.ChapTab_QuesID[index] = (string)point.Attribute(StringStore.Instance.GetString(12076))
                         + (string)point.Attribute(StringStore.Instance.GetString(15136));
                 }
-                PublicCls.ChapTab_ExamSite[iLessonIndex] = (string)point.Attribute(StringStore.Instance.GetString(15160));
-                iLessonIndex++;
+                PublicCls.ChapTab_ExamSite[index] = (string)point.Attribute(StringStore.Instance.GetString(15160));
+                index++;
             }
 
             // Must run before the tree is built, because the loop below reads the lesson arrays it
@@ -109,8 +109,8 @@ namespace ValviLor
             TimerXL.Enabled = true;
             // Simulates a left click on the first chapter to open it. This throws if the chapter
             // file has no chapters.
-            TreeNodeMouseClickEventArgs treeNodeMouseClickEventArgs = new TreeNodeMouseClickEventArgs(TreeVieChap.Nodes[0], MouseButtons.Left, 1, 13, 4);
-            TreeVieChap_NodeMouseClick(this, treeNodeMouseClickEventArgs);
+            TreeNodeMouseClickEventArgs firstChapterClick = new TreeNodeMouseClickEventArgs(TreeVieChap.Nodes[0], MouseButtons.Left, 1, 13, 4);
+            TreeVieChap_NodeMouseClick(this, firstChapterClick);
             TreeVieChap.Nodes[0].Checked = true;
             // Set last, only after a full load.
             PublicCls.Bool_SJLoad = true;
