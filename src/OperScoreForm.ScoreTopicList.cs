@@ -69,19 +69,19 @@ namespace ValviLor
 				// Attribute returns null when an attribute is absent, so every matched element
 				// must carry qcode, model, answer, scoringpoints and correctoption, or .Value
 				// throws.
-				string qcode = Convert.ToString(scorePoint.Attribute("qcode").Value);
+				string qcode = scorePoint.Attribute("qcode").Value;
 				string text = "";
 				string content = "";
-				string model = Convert.ToString(scorePoint.Attribute("model").Value);
+				string model = scorePoint.Attribute("model").Value;
 				string user_answer = "";
-				string stdanswer = Convert.ToString(scorePoint.Attribute("answer").Value);
-				int scoringpoints = PubCls.StrToInt(Convert.ToString(scorePoint.Attribute("scoringpoints").Value));
-				string correctoption = Convert.ToString(scorePoint.Attribute("correctoption").Value);
+				string stdanswer = scorePoint.Attribute("answer").Value;
+				int scoringpoints = PubCls.StrToInt(scorePoint.Attribute("scoringpoints").Value);
+				string correctoption = scorePoint.Attribute("correctoption").Value;
 				// Only the fill category (index 1) reads param1, strips the characters > < = ! @
 				// from it, and passes the rich text box contents to the scorer.
 				if (filter.index == 1)
 				{
-					text = Convert.ToString(scorePoint.Attribute("param1").Value);
+					text = scorePoint.Attribute("param1").Value;
 					text = text.Replace(">", "").Replace("<", "").Replace("=", "").Replace("!", "").Replace("@", "");
 					content = richTextBox1.Text;
 				}
@@ -89,11 +89,11 @@ namespace ValviLor
 				// Otherwise the scorer gets an empty answer.
 				if (PublicCls.SubjCode == "2")
 				{
-					user_answer = Convert.ToString(scorePoint.Attribute("useranswer").Value);
+					user_answer = scorePoint.Attribute("useranswer").Value;
 				}
 				if (PublicCls.SubjCode == "3" || PublicCls.SubjCode == "5")
 				{
-					user_answer = Convert.ToString(scorePoint.Attribute("useranswer").Value);
+					user_answer = scorePoint.Attribute("useranswer").Value;
 				}
 				bool missed = true;
 
@@ -117,7 +117,7 @@ namespace ValviLor
 				}
 				if (missed)
 				{
-					content = Convert.ToString(richTextBox1.Text);
+					content = richTextBox1.Text;
 					if (PublicCls.PubCXSJScore < scoringpoints)
 					{
 						if (PublicCls.Bool_XZZT ? PublicCls.UKETemp : earlierPointLost)
