@@ -11,22 +11,23 @@ namespace ValviLor
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void JZTMFun()
         {
-            QuestionText q = new QuestionText();
-            q.TempPubOperID = 0;
+            QuestionText filter = new QuestionText();
+            filter.TempPubOperID = 0;
             // The position is PubOperID modulo TempNumOne, but a zero remainder maps to TempNumOne
             // itself, so the result runs from 1 to TempNumOne and never 0. For example, with
             // TempNumOne 10, PubOperID 23 gives 3 and PubOperID 20 gives 10. TempNumOne must not
             // be zero.
             if (PublicCls.PubOperID % PublicCls.TempNumOne != 0)
             {
-                q.TempPubOperID = Convert.ToInt32(PublicCls.PubOperID % PublicCls.TempNumOne);
+                filter.TempPubOperID = Convert.ToInt32(PublicCls.PubOperID % PublicCls.TempNumOne);
             }
             else
             {
-                q.TempPubOperID = Convert.ToInt32(PublicCls.TempNumOne);
+                filter.TempPubOperID = Convert.ToInt32(PublicCls.TempNumOne);
             }
-            // Where is lazy, so IsMatch runs against q only when the foreach enumerates the query.
-            chooseQuesItems = root.Elements().Where(q.IsMatch);
+            // Where is lazy, so IsMatch runs against filter only when the foreach enumerates the
+            // query.
+            chooseQuesItems = root.Elements().Where(filter.IsMatch);
 
             // Every pass overwrites the same controls, so with several matches the last one is
             // what stays on screen. With no match the form is left as it was.
