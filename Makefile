@@ -15,7 +15,7 @@ build:
 test: build
 	dotnet build tests/ValviLor.Tests/ValviLor.Tests.csproj -c Release -nologo -v q
 	cp $(OUT)/libuser32.so $(HOME)/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.* $(TESTOUT)/
-	cd $(TESTOUT) && xvfb-run -a mono xunit.console.exe ValviLor.Tests.dll -parallel none -noshadow
+	cd $(TESTOUT) && xvfb-run -a -e /dev/stderr mono xunit.console.exe ValviLor.Tests.dll -parallel none -noshadow
 
 run: build
 	mono $(SERVEROUT)/LicenceServer.exe $(PORT) & server=$$!; \
